@@ -1,0 +1,213 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.Services;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.Profile;
+using System.Data.Common;
+using System.Linq;
+using System.Linq.Expressions;
+
+public partial class Controls_UserProfile : System.Web.UI.UserControl
+{
+    public int ProfessionalID
+    {
+        get
+        {
+            object _id = ViewState["ProfessionalID"];
+            return _id == null ? 0 : (int)_id;
+        }
+        set { ViewState["ProfessionalID"] = value; }
+    }
+
+    protected void Page_Init(object sender, EventArgs e)
+    {
+        bool test = Visible;
+    }
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (!this.Visible)
+            return;
+
+        if (Session["petlog"] == null || ProfessionalID != Int32.Parse(Session["petlog"].ToString()))
+        {
+            BuildPage();
+        }
+
+        if (!IsPostBack)
+            BuildPage();
+
+        if (this.Visible && IsPostBack)
+        {
+            BuildPage();
+        }
+
+        if (Session["openProfile"] != null && Session["openProfileStop"] != null)
+        {
+            Session["openProfile"] = null;
+            Session["openProfileStop"] = null;
+            return;
+        }
+        if (Session["openProfile"] != null)
+        {
+            Session["openProfileStop"] = true;
+        }
+    }
+
+    protected override void OnPreRender(EventArgs e)
+    {
+        if (Session["petlog"] == null || ProfessionalID != Int32.Parse(Session["petlog"].ToString()))
+        {
+            BuildPage();
+        }
+        base.OnPreRender(e);
+    }
+
+    [WebMethod()]
+    protected void BuildPage()
+    {
+        if (Session["petlog"] == null)
+        {
+            Response.Redirect(Request.RawUrl);
+        }
+        ProfessionalID = Int32.Parse(Session["petlog"].ToString());
+        PetService _webservice = new PetService();
+        AppointmentInfo[] appointments = _webservice.GetAppointments(Int32.Parse(Session["petlog"].ToString()));
+
+        #region AppointmentsTab
+        RepeaterFutureAppointments.DataSource = appointments.Where(a => a.start > DateTime.Now.Date);
+        RepeaterFutureAppointments.DataBind();
+
+        RepeaterPastAppointments.DataSource = appointments.Where(a => a.start < DateTime.Now);
+        RepeaterPastAppointments.DataBind();
+        #endregion
+
+        PetDataContext _dataContext = new PetDataContext();
+
+        #region PetsTab
+        ddl_pettype.DataSource = _dataContext.PetTypes;
+        ddl_pettype.DataBind();
+        ddl_breed.DataSource = _dataContext.Breeds;
+        ddl_breed.DataBind();
+        #endregion
+
+        var appointmentProfs = appointments.Where(ap => !string.IsNullOrEmpty(ap.Professional.email)).Select(ap => new { name = ap.professionalname, profid = ap.professionalid, email = ap.Professional.email }).Distinct();
+
+        #region ContactTab
+        ddl_reciever.DataSource = appointmentProfs.ToList();
+        ddl_reciever.DataBind();
+        #endregion
+
+        IQueryable<Pet> _pets = from _pet in _dataContext.Pets where _pet.userid == Int32.Parse(Session["petlog"].ToString()) select _pet;
+        #region PetInformationTab
+        lstv_savedpets.DataSource = _pets;
+        lstv_savedpets.DataBind();
+
+        ddl_pets.DataSource = _pets;
+        ddl_pets.DataBind();
+
+        ddl_petprof.DataSource = appointmentProfs.ToList();
+        ddl_petprof.DataBind();
+
+        #endregion
+
+        #region ReviewsTab
+        ListViewAppointmentsReviews.DataSource = new PetDataContext().Appointments.Where(a => a.ProfessionalReviews.Count == 0 && a.accountid == Int32.Parse(Session["petlog"].ToString()));
+        ListViewAppointmentsReviews.DataBind();
+        #endregion
+
+        Account _account = new PetDataContext().Accounts.Where(ac => ac.id == Int32.Parse(Session["petlog"].ToString())).First();
+        firstnameTxt.Text = _account.firstname;
+        lastnameTxt.Text = _account.lastname;
+        emailTxt.Text = _account.email;
+        phoneTxt.Text = _account.phone;
+        emailCheckBox.Checked = _account.notifyemail.HasValue ? _account.notifyemail.Value : false;
+        smsTextCheckBox.Checked = _account.notifysms.HasValue ? _account.notifysms.Value : false;
+
+        UpdatePanelAppointments.Update();
+    }
+
+    #region AccountTab
+    protected void saveProfileBtn_Click(object sender, ImageClickEventArgs e)
+    {
+        if (Session["petlog"] == null || ProfessionalID != Int32.Parse(Session["petlog"].ToString()))
+        {
+            BuildPage();
+            return;
+        }
+
+        using (PetDataContext _dataContext = new PetDataContext())
+        {
+            Account _account = _dataContext.Accounts.Where(ac => ac.id == Int32.Parse(Session["petlog"].ToString())).First();
+            if (firstnameTxt.Text.Trim() != "")
+                _account.firstname = firstnameTxt.Text;
+            if (lastnameTxt.Text.Trim() != "")
+                _account.lastname = lastnameTxt.Text;
+            if (emailTxt.Text.Trim() != "")
+                _account.email = emailTxt.Text;
+            if (phoneTxt.Text.Trim() != "")
+                _account.phone = phoneTxt.Text;
+
+            if (oldPassTxt.Text != "" && _account.password == oldPassTxt.Text && newPassTxt.Text.Trim() != "")
+            {
+                _account.password = newPassTxt.Text.Trim();
+            }
+            _dataContext.SubmitChanges();
+            saveProfileInfo.Visible = true;
+            BuildPage();
+        }
+    }
+    #endregion
+
+    #region AppointmentTab
+    protected void removeAppointmentBtn_Click(object sender, ImageClickEventArgs e)
+    {
+        UpdatePanelAppointments.Update();
+        if (Session["petlog"] == null || ProfessionalID != Int32.Parse(Session["petlog"].ToString()))
+        {
+            BuildPage();
+            return;
+        }
+
+        int appointmentID = 0;
+        if (Int32.TryParse(((ImageButton)sender).CommandArgument, out appointmentID) && appointmentID != 0)
+        {
+            using (PetDataContext _dataContext = new PetDataContext())
+            {
+                Appointment _appointment = _dataContext.Appointments.Where(ap => ap.id == appointmentID).FirstOrDefault();
+                _dataContext.AppReasons.DeleteOnSubmit(_dataContext.AppReasons.Where(r => r.appid == appointmentID).FirstOrDefault());
+                AvailableTime _availabletime = _dataContext.AvailableTimes.Where(at => at.professionalid == _appointment.professionalid && at.start == _appointment.start && at.locked).FirstOrDefault();
+                _availabletime.locked = false;
+                _dataContext.Appointments.DeleteOnSubmit(_appointment);
+                _dataContext.SubmitChanges();
+                BuildPage();
+            }
+        }
+    }
+    #endregion
+
+    protected void sendContactBtn_Click(object sender, ImageClickEventArgs e)
+    {
+    }
+    #region ReviewTab
+
+    protected void submitReviewBtn_Click(object sender, ImageClickEventArgs e)
+    {
+    }
+
+    #region toggling buttons
+
+    protected void AddReviewBtn_Click(object sender, ImageClickEventArgs e)
+    {
+    }
+
+    protected void backToReviewListBtn_Click(object sender, ImageClickEventArgs e)
+    {
+        BuildPage();
+    }
+    #endregion
+    #endregion
+}

@@ -1,0 +1,3 @@
+public partial class Controls_new_CalendarEventsManager : System.Web.UI.UserControl
+{
+}
