@@ -13,7 +13,7 @@ namespace ASP {
         public controls_userprofile_ascx() {
             this.AppRelativeVirtualPath = "~/Controls/UserProfile.ascx";
             if ((global::ASP.controls_userprofile_ascx.@__initialized == false)) {
-                global::ASP.controls_userprofile_ascx.@__stringResource = this.ReadStringResource();
+                global::ASP.controls_userprofile_ascx.@__stringResource = null;
                 global::ASP.controls_userprofile_ascx.@__initialized = true;
             }
         }

@@ -6,6 +6,7 @@ using System.Web.SessionState;
 using System.Net.Mail;
 using System.Web.Profile;
 using System.Data.Linq;
+using WhitePagesWebsite;
 
 
 public partial class Global : System.Web.HttpApplication {

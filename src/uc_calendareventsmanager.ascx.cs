@@ -12,6 +12,7 @@ using Google.GData.Client;
 
 using Google.GData.Calendar;
 using Google.GData.Extensions;
+using EventEntry = Google.GData.Calendar.EventEntry;
 
 using System.Net.Mail;
 using System.Collections.Generic;

@@ -20,7 +20,7 @@ namespace ASP
             AppRelativeVirtualPath = "~/Controls/CreateUser.ascx";
             if (!initialized)
             {
-                stringResource = ReadStringResource();
+                stringResource = null;
                 initialized = true;
             }
         }

@@ -8,7 +8,7 @@ namespace ASP {
         public controls_cropimage_ascx() {
             this.AppRelativeVirtualPath = "~/Controls/CropImage.ascx";
             if (!global::ASP.controls_cropimage_ascx.@__initialized) {
-                global::ASP.controls_cropimage_ascx.@__stringResource = this.ReadStringResource();
+                global::ASP.controls_cropimage_ascx.@__stringResource = null;
                 global::ASP.controls_cropimage_ascx.@__initialized = true;
             }
         }

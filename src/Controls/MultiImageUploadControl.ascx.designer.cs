@@ -8,7 +8,7 @@ namespace ASP {
         public controls_multiimageuploadcontrol_ascx() {
             this.AppRelativeVirtualPath = "~/Controls/MultiImageUploadControl.ascx";
             if (!global::ASP.controls_multiimageuploadcontrol_ascx.@__initialized) {
-                global::ASP.controls_multiimageuploadcontrol_ascx.@__stringResource = this.ReadStringResource();
+                global::ASP.controls_multiimageuploadcontrol_ascx.@__stringResource = null;
                 global::ASP.controls_multiimageuploadcontrol_ascx.@__initialized = true;
             }
         }

@@ -15,7 +15,7 @@ namespace ASP
             this.AppRelativeVirtualPath = "~/Controls/SpecialsImageManager.ascx";
             if ((global::ASP.controls_specialsimagemanager_ascx.@__initialized == false))
             {
-                global::ASP.controls_specialsimagemanager_ascx.@__stringResource = this.@ReadStringResource();
+                global::ASP.controls_specialsimagemanager_ascx.@__stringResource = null;
                 global::ASP.controls_specialsimagemanager_ascx.@__initialized = true;
             }
         }

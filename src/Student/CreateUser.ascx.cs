@@ -9,6 +9,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
+namespace Student {
 public class CreateUser : System.Web.UI.UserControl
 {
     protected TextBox email;
@@ -154,4 +155,5 @@ public class CreateUser : System.Web.UI.UserControl
         FormsAuthentication.SignOut();
         Response.Redirect("~/providers/login.aspx");
     }
+}
 }
