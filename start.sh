@@ -7,7 +7,7 @@ site="$top/src"
 port=${PORT:-8080}
 fcgi=${FCGI_PORT:-$((port + 1000))}
 run="$top/.run/$port"
-mkdir -p "$run" "$site/App_Data/mail" "$site/images/covers/originals" "$site/images/professionals" "$site/images/happycustomers"
+mkdir -p "$run/tmp" "$site/App_Data/mail" "$site/images/covers/originals" "$site/images/professionals" "$site/images/happycustomers"
 [ -f "$site/App_Data/pets.db" ] || sqlite3 "$site/App_Data/pets.db" < "$site/App_Data/schema.sql"
 [ -f "$site/bin/PetCare.dll" ] || dotnet build "$site/PetCare.csproj" -nologo -v q
 
@@ -36,6 +36,7 @@ http {
 CONF
 
 cd "$site"
+export TMPDIR="$run/tmp" # pages compiled for this port only
 fastcgi-mono-server4 /applications=/:"$site" /socket=tcp:127.0.0.1:$fcgi > "$run/fastcgi.log" 2>&1 &
 mono_pid=$!
 trap 'kill $mono_pid 2>/dev/null; nginx -c "$run/nginx.conf" -s stop 2>/dev/null' EXIT INT TERM
