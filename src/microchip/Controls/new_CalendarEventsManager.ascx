@@ -1,4 +1,4 @@
-<%@ Control Language="C#" AutoEventWireup="true" CodeFile="new_CalendarEventsManager.ascx.cs"
+<%@ Control Language="C#" AutoEventWireup="true"
     Inherits="Controls_new_CalendarEventsManager" %>
 <asp:Label ID="appointmentidlbl" runat="server" Visible="false"></asp:Label>
 <asp:Panel ID="createPanel" CssClass="slotassigndialog" runat="server" Visible="false">
