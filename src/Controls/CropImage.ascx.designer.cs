@@ -344,12 +344,16 @@ namespace ASP {
 							if (parseInt(c.w) > 0)
 							{
 				                var previewX = document.getElementById('");
+            __w.Write(previewX.ClientID);
             __w.Write(@"').value;
 				                var previewY = document.getElementById('");
+            __w.Write(previewY.ClientID);
             __w.Write(@"').value;
 				                var previewWidth = document.getElementById('");
+            __w.Write(previewWidth.ClientID);
             __w.Write(@"').value;
 				                var previewHeight = document.getElementById('");
+            __w.Write(previewHeight.ClientID);
             __w.Write(@"').value;
 				                var fieldX = document.getElementById('");
             __w.Write(fieldX.ClientID);
@@ -370,13 +374,21 @@ namespace ASP {
 				                }
 				                
 				                document.getElementById('");
+            __w.Write(fieldX.ClientID);
             __w.Write("').value = c.x;\r\n\t\t\t\t\tdocument.getElementById(\'");
+            __w.Write(fieldY.ClientID);
             __w.Write("').value = c.y;\r\n\t\t\t\t    document.getElementById(\'");
+            __w.Write(fieldWidth.ClientID);
             __w.Write("').value = c.w;\r\n\t\t\t\t    document.getElementById(\'");
+            __w.Write(fieldHeight.ClientID);
             __w.Write("').value = c.h;\r\n\t\t\t    }\r\n\t\t    }\r\n\r\n\t\t    var image = new Image();\r\n\t\t    image.onload = function(){\r\n\t\t    \tboundx = $(\"#");
+            __w.Write(jcrop_panel_target.ClientID);
             __w.Write("\").width();\r\n\t            boundy = $(\"#");
+            __w.Write(jcrop_panel_target.ClientID);
             __w.Write("\").height();\r\n\t\t    }\r\n\t\t    image.src = $(\"#");
+            __w.Write(jcrop_panel_target.ClientID);
             __w.Write(".src\");\r\n\r\n\r\n\t        ");
+            __w.Write("});");
             __w.Write("\r\n                 </script>\r\n         ");
         }
         

@@ -38,6 +38,7 @@ public class Controls_PracticeImageManager : System.Web.UI.UserControl
                 var pi = practiceDb.PracticeImages.FirstOrDefault(p => p.accountid == PracticeID);
                 if (pi != null){
                     practiceImage.Src = "~/PracticeImage.aspx?PracticeID=" + PracticeID;
+                    practiceImage.Visible = true;
                     mesage.InnerText = "Edit picture: ";
                 }
                 else

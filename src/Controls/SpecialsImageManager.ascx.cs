@@ -51,6 +51,7 @@ public class Controls_SpecialsImageManager : System.Web.UI.UserControl
                         if (pf.image != null)
                         {
                             professionalImage.Src = "~/SpecialsImage.aspx?professionalid=" + ProfessionalID;
+                            professionalImage.Visible = true;
                         }
 
                     }

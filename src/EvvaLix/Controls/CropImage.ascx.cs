@@ -65,10 +65,10 @@ public class Controls_CropImage : System.Web.UI.UserControl
         int previewY = int.Parse(this.previewY.Value);
 
         // Cropped by field
-        int fieldX = int.Parse(this.fieldX.Value);
-        int fieldY = int.Parse(this.fieldY.Value);
-        int fieldWidth = int.Parse(this.fieldWidth.Value);
-        int fieldHeight = int.Parse(this.fieldHeight.Value);
+        int fieldX = (int)double.Parse(this.fieldX.Value, System.Globalization.CultureInfo.InvariantCulture);
+        int fieldY = (int)double.Parse(this.fieldY.Value, System.Globalization.CultureInfo.InvariantCulture);
+        int fieldWidth = (int)double.Parse(this.fieldWidth.Value, System.Globalization.CultureInfo.InvariantCulture);
+        int fieldHeight = (int)double.Parse(this.fieldHeight.Value, System.Globalization.CultureInfo.InvariantCulture);
 
         // Image URL
         string imageUrl = this.imageURL.Value;

@@ -1,0 +1,9 @@
+<%@ Page Language="C#" %>
+<script runat="server">
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        int id = int.Parse(Request.QueryString["professionalid"]);
+        using (PetDataContext db = new PetDataContext())
+            Response.BinaryWrite(db.ProfessionalFields.First(f => f.professionalid == id && f.TypeField.name == "specials").image.ToArray());
+    }
+</script>
