@@ -654,11 +654,11 @@ namespace ASP {
             System.Web.UI.HtmlControls.HtmlInputHidden @__ctrl1;
             @__ctrl1 = this.@__BuildControlcurrentpetid();
             @__parser.AddParsedSubObject(@__ctrl1);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(5710, 332, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    <table>\r\n                        <tr>\r\n                            <td>\r\n                                <div class=\"deftext\">\r\n                                    Saved pets:</div>\r\n                                "));
             System.Web.UI.WebControls.ListView @__ctrl2;
             @__ctrl2 = this.@__BuildControllstv_savedpets();
             @__parser.AddParsedSubObject(@__ctrl2);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(6042, 562, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            </td>\r\n                            <td>\r\n                                <table>\r\n                                    <tr>\r\n                                        <td>\r\n                                            <div class=\"deftext\">\r\n                                                Name:</div>\r\n                                        </td>\r\n                                        <td>\r\n                                            "));
             System.Web.UI.WebControls.TextBox @__ctrl3;
             @__ctrl3 = this.@__BuildControltxt_petname();
             @__parser.AddParsedSubObject(@__ctrl3);
@@ -666,11 +666,11 @@ namespace ASP {
             System.Web.UI.WebControls.RequiredFieldValidator @__ctrl4;
             @__ctrl4 = this.@__BuildControlRequiredFieldValidator7();
             @__parser.AddParsedSubObject(@__ctrl4);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(6604, 327, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                        </td>\r\n                                    </tr>\r\n                                    <tr>\r\n                                        <td>\r\n                                            <div class=\"deftext\">\r\n                                                Type:</div>\r\n                                        </td>\r\n                                        <td>\r\n                                            "));
             System.Web.UI.WebControls.DropDownList @__ctrl5;
             @__ctrl5 = this.@__BuildControlddl_pettype();
             @__parser.AddParsedSubObject(@__ctrl5);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(6931, 382, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                        </td>\r\n                                    </tr>\r\n                                    <tr>\r\n                                        <td>\r\n                                            <div class=\"deftext\">\r\n                                                Date of birth:</div>\r\n                                        </td>\r\n                                        <td>\r\n                                            "));
             System.Web.UI.WebControls.TextBox @__ctrl6;
             @__ctrl6 = this.@__BuildControltxt_petdob();
             @__parser.AddParsedSubObject(@__ctrl6);
@@ -678,7 +678,7 @@ namespace ASP {
             System.Web.UI.WebControls.RequiredFieldValidator @__ctrl7;
             @__ctrl7 = this.@__BuildControlRequiredFieldValidator9();
             @__parser.AddParsedSubObject(@__ctrl7);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(7313, 312, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                        </td>\r\n                                    </tr>\r\n                                    <tr>\r\n                                        <td>\r\n                                            <div class=\"deftext\">\r\n                                                Weight:</div>\r\n                                        </td>\r\n                                        <td>\r\n                                            "));
             System.Web.UI.WebControls.TextBox @__ctrl8;
             @__ctrl8 = this.@__BuildControltxt_weight();
             @__parser.AddParsedSubObject(@__ctrl8);
@@ -690,15 +690,15 @@ namespace ASP {
             System.Web.UI.WebControls.RegularExpressionValidator @__ctrl10;
             @__ctrl10 = this.@__BuildControlRegularExpressionValidator1();
             @__parser.AddParsedSubObject(@__ctrl10);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(7625, 375, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                        </td>\r\n                                    </tr>\r\n                                    <tr>\r\n                                        <td>\r\n                                            <div class=\"deftext\">\r\n                                                Gender:</div>\r\n                                        </td>\r\n                                        <td>\r\n                                            "));
             System.Web.UI.HtmlControls.HtmlSelect @__ctrl11;
             @__ctrl11 = this.@__BuildControlddl_gender();
             @__parser.AddParsedSubObject(@__ctrl11);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(8000, 323, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                        </td>\r\n                                    </tr>\r\n                                    <tr>\r\n                                        <td>\r\n                                            <div class=\"deftext\">\r\n                                                Breed:</div>\r\n                                        </td>\r\n                                        <td>\r\n                                            "));
             System.Web.UI.WebControls.DropDownList @__ctrl12;
             @__ctrl12 = this.@__BuildControlddl_breed();
             @__parser.AddParsedSubObject(@__ctrl12);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(8323, 381, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                        </td>\r\n                                    </tr>\r\n                                    <tr>\r\n                                        <td>\r\n                                            <div class=\"deftext\">\r\n                                                Immunizations:</div>\r\n                                        </td>\r\n                                        <td>\r\n                                            "));
             System.Web.UI.WebControls.TextBox @__ctrl13;
             @__ctrl13 = this.@__BuildControltxt_immuni();
             @__parser.AddParsedSubObject(@__ctrl13);
@@ -706,7 +706,7 @@ namespace ASP {
             System.Web.UI.WebControls.RequiredFieldValidator @__ctrl14;
             @__ctrl14 = this.@__BuildControlRequiredFieldValidator11();
             @__parser.AddParsedSubObject(@__ctrl14);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(8704, 316, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                        </td>\r\n                                    </tr>\r\n                                    <tr>\r\n                                        <td>\r\n                                            <div class=\"deftext\">\r\n                                                Spayed/neutered:</div>\r\n                                        </td>\r\n                                        <td>\r\n                                            "));
             System.Web.UI.WebControls.TextBox @__ctrl15;
             @__ctrl15 = this.@__BuildControltxt_spayed();
             @__parser.AddParsedSubObject(@__ctrl15);
@@ -714,19 +714,19 @@ namespace ASP {
             System.Web.UI.WebControls.RequiredFieldValidator @__ctrl16;
             @__ctrl16 = this.@__BuildControlRequiredFieldValidator8();
             @__parser.AddParsedSubObject(@__ctrl16);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(9020, 404, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                        </td>\r\n                                    </tr>\r\n                                    <tr>\r\n                                        <td>\r\n                                            <div class=\"deftext\">\r\n                                                Note:</div>\r\n                                        </td>\r\n                                        <td>\r\n                                            "));
             System.Web.UI.HtmlControls.HtmlTextArea @__ctrl17;
             @__ctrl17 = this.@__BuildControltxt_addanote();
             @__parser.AddParsedSubObject(@__ctrl17);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(9424, 343, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                        </td>\r\n                                    </tr>\r\n                                </table>\r\n                            </td>\r\n                        </tr>\r\n                    </table>\r\n                    <table>\r\n                        <tr>\r\n                            <td>\r\n                                "));
             System.Web.UI.WebControls.ImageButton @__ctrl18;
             @__ctrl18 = this.@__BuildControlbtn_petphotoupload();
             @__parser.AddParsedSubObject(@__ctrl18);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(9767, 497, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            </td>\r\n                            <td>\r\n                                "));
             System.Web.UI.WebControls.ImageButton @__ctrl19;
             @__ctrl19 = this.@__BuildControlbtn_petrecordupload();
             @__parser.AddParsedSubObject(@__ctrl19);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(10264, 498, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            </td>\r\n                            <td>\r\n                                "));
             System.Web.UI.WebControls.ImageButton @__ctrl20;
             @__ctrl20 = this.@__BuildControlImageButton3();
             @__parser.AddParsedSubObject(@__ctrl20);
@@ -734,7 +734,7 @@ namespace ASP {
             System.Web.UI.WebControls.ImageButton @__ctrl21;
             @__ctrl21 = this.@__BuildControlImageButton4();
             @__parser.AddParsedSubObject(@__ctrl21);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(10762, 386, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            </td>\r\n                        </tr>\r\n                    </table>\r\n                "));
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1038,11 +1038,11 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControl__control11(System.Web.UI.Control @__ctrl) {
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(11148, 280, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    <div>\r\n                        <table>\r\n                            <tr>\r\n                                <td>\r\n                                    <div class=\"deftext\">\r\n                                        Upcoming appointments:</div>\r\n                                    "));
             System.Web.UI.WebControls.ListView @__ctrl1;
             @__ctrl1 = this.@__BuildControlRepeaterFutureAppointments();
             @__parser.AddParsedSubObject(@__ctrl1);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(11428, 336, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                </td>\r\n                            </tr>\r\n                            <tr>\r\n                                <td>\r\n                                    <div class=\"deftext\">\r\n                                        Past appointments:</div>\r\n                                    "));
             System.Web.UI.WebControls.ListView @__ctrl2;
             @__ctrl2 = this.@__BuildControlRepeaterPastAppointments();
             @__parser.AddParsedSubObject(@__ctrl2);
@@ -1300,7 +1300,7 @@ namespace ASP {
             System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl1;
             @__ctrl1 = this.@__BuildControlappointmentsListReviewsPanel();
             @__parser.AddParsedSubObject(@__ctrl1);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(11764, 5314, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                "));
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1377,7 +1377,7 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControl__control47(System.Web.UI.Control @__ctrl) {
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(17078, 788, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    <table>\r\n                        <tr>\r\n                            <td>\r\n                                <div class=\"deftext\">\r\n                                    To:</div>\r\n                            </td>\r\n                            <td>\r\n                                "));
             System.Web.UI.WebControls.DropDownList @__ctrl1;
             @__ctrl1 = this.@__BuildControlddl_reciever();
             @__parser.AddParsedSubObject(@__ctrl1);
@@ -1392,7 +1392,7 @@ namespace ASP {
             System.Web.UI.WebControls.RegularExpressionValidator @__ctrl4;
             @__ctrl4 = this.@__BuildControlRegularExpressionValidator2();
             @__parser.AddParsedSubObject(@__ctrl4);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(17866, 1175, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            </td>\r\n                        </tr>\r\n                    </table>\r\n                "));
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1437,15 +1437,15 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void @__BuildControl__control48(System.Web.UI.Control @__ctrl) {
             System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(19041, 1542, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                    <table>\r\n                        <tr>\r\n                            <td>\r\n                                <div class=\"deftext\">\r\n                                    Professional:</div>\r\n                            </td>\r\n                            <td>\r\n                                "));
             System.Web.UI.WebControls.DropDownList @__ctrl1;
             @__ctrl1 = this.@__BuildControlddl_petprof();
             @__parser.AddParsedSubObject(@__ctrl1);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(20583, 474, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            </td>\r\n                        </tr>\r\n                        <tr>\r\n                            <td>\r\n                                <div class=\"deftext\">\r\n                                    Pet:</div>\r\n                            </td>\r\n                            <td>\r\n                                "));
             System.Web.UI.WebControls.DropDownList @__ctrl2;
             @__ctrl2 = this.@__BuildControlddl_pets();
             @__parser.AddParsedSubObject(@__ctrl2);
-            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(21057, 3242, true));
+            @__parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                            </td>\r\n                        </tr>\r\n                    </table>\r\n                "));
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1538,7 +1538,7 @@ namespace ASP {
         }
         
         private void @__Renderaccwin(System.Web.UI.HtmlTextWriter @__w, System.Web.UI.Control parameterContainer) {
-            this.WriteUTF8ResourceString(@__w, 24299, 1041, true);
+            @__w.Write("\r\n    <div id=\"tabs\">\r\n        <ul>\r\n            <li><a href=\"#tabs-1\">Account</a></li>\r\n            <li><a href=\"#tabs-1-1\">Pets</a></li>\r\n            <li><a href=\"#tabs-3\">Appointments</a></li>\r\n            <li><a href=\"#tabs-4\">Reviews</a></li>\r\n            <li><a href=\"#tabs-5\">Contact</a></li>\r\n            <li><a href=\"#tab-6\">Pet records</a></li>\r\n        </ul>\r\n        <div id=\"tabs-1\">\r\n            <div>\r\n                <table>\r\n                    <tr>\r\n                        <td>\r\n                            <div class=\"deftext\">\r\n                                First Name:</div>\r\n                        </td>\r\n                        <td>\r\n                            ");
             parameterContainer.Controls[0].RenderControl(@__w);
             @__w.Write("\r\n                            ");
             parameterContainer.Controls[1].RenderControl(@__w);
@@ -1546,23 +1546,23 @@ namespace ASP {
             parameterContainer.Controls[2].RenderControl(@__w);
             @__w.Write("\r\n                            ");
             parameterContainer.Controls[3].RenderControl(@__w);
-            this.WriteUTF8ResourceString(@__w, 25340, 311, true);
+            @__w.Write("\r\n                        </td>\r\n                    </tr>\r\n                    <tr>\r\n                        <td>\r\n                            <div class=\"deftext\">\r\n                                Email:</div>\r\n                        </td>\r\n                        <td>\r\n                            ");
             parameterContainer.Controls[4].RenderControl(@__w);
             @__w.Write("\r\n                            ");
             parameterContainer.Controls[5].RenderControl(@__w);
-            this.WriteUTF8ResourceString(@__w, 25651, 256, true);
+            @__w.Write("\r\n                        </td>\r\n                        <td>\r\n                            <div class=\"deftext\">\r\n                                Phone:</div>\r\n                        </td>\r\n                        <td>\r\n                            ");
             parameterContainer.Controls[6].RenderControl(@__w);
             @__w.Write("\r\n                            ");
             parameterContainer.Controls[7].RenderControl(@__w);
-            this.WriteUTF8ResourceString(@__w, 25907, 283, true);
+            @__w.Write("\r\n                        </td>\r\n                    </tr>\r\n                </table>\r\n            </div>\r\n            <div>\r\n                <div class=\"deftext\">\r\n                    Notify me by:</div>\r\n                ");
             parameterContainer.Controls[8].RenderControl(@__w);
             @__w.Write("\r\n                    ");
             parameterContainer.Controls[9].RenderControl(@__w);
-            this.WriteUTF8ResourceString(@__w, 26190, 467, true);
+            @__w.Write("\r\n            </div>\r\n            <div>\r\n                <div class=\"deftext\">\r\n                    Change password:</div>\r\n                <table>\r\n                    <tr>\r\n                        <td>\r\n                            <div class=\"deftext\">\r\n                                Old Password:</div>\r\n                        </td>\r\n                        <td>\r\n                            ");
             parameterContainer.Controls[10].RenderControl(@__w);
-            this.WriteUTF8ResourceString(@__w, 26657, 431, true);
+            @__w.Write("\r\n                        </td>\r\n                    </tr>\r\n                    <tr>\r\n                        <td>\r\n                            <div class=\"deftext\">\r\n                                New Password:</div>\r\n                        </td>\r\n                        <td>\r\n                            ");
             parameterContainer.Controls[11].RenderControl(@__w);
-            this.WriteUTF8ResourceString(@__w, 27088, 264, true);
+            @__w.Write("\r\n                        </td>\r\n                    </tr>\r\n                    <tr>\r\n                        <td>\r\n                            <div class=\"deftext\">\r\n                                Confirm Password:</div>\r\n                        </td>\r\n                        <td>\r\n                            ");
             parameterContainer.Controls[12].RenderControl(@__w);
             @__w.Write("\r\n                            ");
             parameterContainer.Controls[13].RenderControl(@__w);
@@ -1582,9 +1582,9 @@ namespace ASP {
             parameterContainer.Controls[20].RenderControl(@__w);
             @__w.Write("\r\n        </div>\r\n        <div id=\"tab-6\">\r\n            ");
             parameterContainer.Controls[21].RenderControl(@__w);
-            this.WriteUTF8ResourceString(@__w, 27352, 6730, true);
+            @__w.Write("\r\n        </div>\r\n    </div>\r\n    <script type=\"text/javascript\">\r\n        var subjectTxt = \"");
             @__w.Write(this.txt_subject.ClientID);
-            this.WriteUTF8ResourceString(@__w, 34082, 323, true);
+            @__w.Write("\";\r\n    </script>\r\n");
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -1600,9 +1600,11 @@ namespace ASP {
         }
         
         private void @__Render__control1(System.Web.UI.HtmlTextWriter @__w, System.Web.UI.Control parameterContainer) {
-            this.WriteUTF8ResourceString(@__w, 34405, 492, true);
+            @__w.Write("<script type=\"text/javascript\">\r\n    function canceltheappointment(id, link) {\r\n        __doPostBack('");
+            @__w.Write(this.UniqueID);
+            @__w.Write("', id);\r\n    }\r\n\r\n    $(document).ready(function () {\r\n        $('#' + \"");
             @__w.Write(this.accwin.ClientID);
-            this.WriteUTF8ResourceString(@__w, 34897, 1981, true);
+            @__w.Write("\").dialog({ autoOpen: false, modal: true, width: 800, appendTo: 'form', title: 'My account' });\r\n        $('#tabs').tabs();\r\n\r\n        $('#' + \"");
             @__w.Write(this.ImgProfile.ClientID);
             @__w.Write("\").click(function () {\r\n            $(\'#\' + \"");
             @__w.Write(this.accwin.ClientID);

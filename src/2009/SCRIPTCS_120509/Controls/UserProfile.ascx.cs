@@ -10,7 +10,7 @@ using System.Data.Common;
 using System.Linq;
 using System.Linq.Expressions;
 
-public partial class Controls_UserProfile : System.Web.UI.UserControl
+public partial class Controls_UserProfile : System.Web.UI.UserControl, IPostBackEventHandler
 {
     public int ProfessionalID
     {
@@ -39,11 +39,6 @@ public partial class Controls_UserProfile : System.Web.UI.UserControl
 
         if (!IsPostBack)
             BuildPage();
-
-        if (this.Visible && IsPostBack)
-        {
-            BuildPage();
-        }
 
         if (Session["openProfile"] != null && Session["openProfileStop"] != null)
         {
@@ -94,7 +89,7 @@ public partial class Controls_UserProfile : System.Web.UI.UserControl
         ddl_breed.DataBind();
         #endregion
 
-        var appointmentProfs = appointments.Where(ap => !string.IsNullOrEmpty(ap.Professional.email)).Select(ap => new { name = ap.professionalname, profid = ap.professionalid, email = ap.Professional.email }).Distinct();
+        var appointmentProfs = appointments.Where(ap => !string.IsNullOrEmpty(ap.Professional.email)).Select(ap => new { professionalname = ap.professionalname, professionalid = ap.professionalid, emailaddress = ap.Professional.email }).Distinct();
 
         #region ContactTab
         ddl_reciever.DataSource = appointmentProfs.ToList();
@@ -186,6 +181,12 @@ public partial class Controls_UserProfile : System.Web.UI.UserControl
                 BuildPage();
             }
         }
+    }
+
+    // canceltheappointment(id) posts the appointment id back to the control
+    public void RaisePostBackEvent(string eventArgument)
+    {
+        removeAppointmentBtn_Click(new ImageButton { CommandArgument = eventArgument }, null);
     }
     #endregion
 
