@@ -37,6 +37,9 @@ public partial class Global : System.Web.HttpApplication {
     }
 
     protected void Application_BeginRequest(object sender, EventArgs e) {
+        // Mono's ProfileModule raises MigrateAnonymous only for an anonymous cookie whose expiry lies ahead; a cookie sent by the browser carries none.
+        HttpCookie anonymousCookie = Request.Cookies[".ASPXANONYMOUS"];
+        if (anonymousCookie != null) anonymousCookie.Expires = DateTime.Now.AddMinutes(1);
     }
 
     protected void FormsAuthentication_OnAuthenticate(Object sender, FormsAuthenticationEventArgs e) {

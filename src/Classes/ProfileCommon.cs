@@ -16,6 +16,7 @@ public class ProfileCommon : ProfileBase
         set { SetPropertyValue("SearchText", value); }
     }
 
+    [SettingsAllowAnonymous(true)]
     public virtual string UserType
     {
         get { return (string)GetPropertyValue("UserType"); }

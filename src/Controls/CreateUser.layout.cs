@@ -129,7 +129,7 @@ namespace ASP
             ((IParserAccessor)signupLink).AddParsedSubObject(new LiteralControl("Register with MelneRia.com"));
 
             IParserAccessor parser = loginUserPanel;
-            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(37350, 431, true));
+            parser.AddParsedSubObject(new LiteralControl("\r\n            <div style=\"position:relative;padding-bottom:40px;\">\r\n\t\t\t\t<span class=\"deftext\" style=\"color:#336600\">Sign in</span><br />\t<br />\r\n\t\t\t\t<div style=\"float:left;width:90px;\">\r\n\t\t\t\t\t<div class=\"title\" style=\"height:26px;\">Email:</div>\r\n\t\t\t\t\t<div class=\"title\" style=\"height:26px;\">Password:</div>\r\n\t\t\t\t</div>\r\n\t\t\t\t<div style=\"float:left;\">\r\n\t\t\t\t\t<div class=\"inp\" style=\"height:26px;\">\r\n\t\t\t\t\t\t"));
             parser.AddParsedSubObject(emailLogin);
             parser.AddParsedSubObject(new LiteralControl(FieldSeparator));
             parser.AddParsedSubObject(emailLoginValidator);
