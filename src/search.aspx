@@ -1,5 +1,4 @@
 <%@ Page Language="C#" %>
-<%@ Import Namespace="System.Linq" %>
 <%@ Import Namespace="WhitePagesWebsite.utils" %>
 <script runat="server">
     protected void Page_Load(object sender, EventArgs e)
