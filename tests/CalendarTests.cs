@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -46,6 +47,15 @@ public class CalendarTests
         Assert.Contains("<option selected=\"selected\" value=\"09:30\">", page.Body);
         Assert.Contains("<option value=\"23:30\">", page.Body);
         Assert.DoesNotContain("Recurrence Ends", page.Body);
+
+        // with no date chosen the panel opens on the day shown, today, from 06:00 to 12:00
+        long professional = Professional();
+        Browser browser = Open(professional, "create");
+        Assert.Contains(DateTime.Today.ToString("dddd, MMMM dd, yyyy"), browser.Last.Body);
+        Assert.Contains("<option selected=\"selected\" value=\"06:00\">", browser.Last.Body);
+        Assert.Contains("<option selected=\"selected\" value=\"12:00\">", browser.Last.Body);
+        Create(browser, new Dictionary<string, string>());
+        Assert.Equal(string.Join(" ", Enumerable.Range(0, 12).Select(i => DateTime.Today.AddMinutes(360 + 30 * i).ToString("MM-dd HH:mm"))), Slots(professional));
     }
 
     [Fact]

@@ -12,6 +12,7 @@
     // calendar
     void CalendarLoad()
     {
+        calendar.CreateDate = DateTime.Today;
         int professionalid;
         int.TryParse(Request.QueryString["professionalid"], out professionalid);
         slots.DataSource = new PetDataContext().AvailableTimes.Where(a => a.professionalid == professionalid).OrderBy(a => a.start).ToList();
@@ -59,7 +60,7 @@
             </ItemTemplate>
         </asp:Repeater>
         <input type="datetime-local" id="slotDate" step="1800" />
-        <input type="button" value="New slots" onclick="__doPostBack('calendar', 'create Date=' + document.getElementById('slotDate').value.replace('T', ' '))" />
+        <input type="button" value="New slots" onclick="var d = document.getElementById('slotDate').value; __doPostBack('calendar', d ? 'create Date=' + d.replace('T', ' ') : 'create')" />
         <pc:Calendar ID="calendar" runat="server" OnEventsChanged="CalendarChanged" />
         <h3>Picture</h3>
         <picm:ProfessionalImageManager ID="professionalImageManager" runat="server" />
