@@ -42,6 +42,11 @@ public partial class Global : System.Web.HttpApplication {
         if (anonymousCookie != null) anonymousCookie.Expires = DateTime.Now.AddMinutes(1);
     }
 
+    protected void Application_EndRequest(object sender, EventArgs e) {
+        // Mono answers a signed-in request with a new or expired anonymous cookie; the browser keeps the one it had, as on ASP.NET.
+        if (Request.IsAuthenticated) Response.Cookies.Remove(".ASPXANONYMOUS");
+    }
+
     protected void FormsAuthentication_OnAuthenticate(Object sender, FormsAuthenticationEventArgs e) {
     }	
 

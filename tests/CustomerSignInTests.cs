@@ -98,6 +98,8 @@ public class CustomerSignInTests
         browser.Post(new Dictionary<string, string> { { "emailLogin", email }, { "passwordLogin", "pw" } }, "btnLoginUser");
         Assert.Equal("/search.aspx?Category=Vets&Location=World", browser.Last.Location);
         browser.Get("default.aspx");
+        browser.Get("default.aspx");
+        browser.Get("default.aspx");
         Assert.Equal("search.aspx?Category=Vets", Db.Scalar("SELECT d.ValueString FROM ProfileData d JOIN Profiles p ON d.Profile = p.pId WHERE p.Username = @p0 AND d.Name = 'SearchText'", email));
     }
 }
