@@ -5,6 +5,7 @@
 <script runat="server">
     protected void Page_Load(object sender, EventArgs e)
     {
+        calendar.CreateDate = DateTime.Today;
         CalendarLoad();
         PicturesLoad();
     }
@@ -12,7 +13,6 @@
     // calendar
     void CalendarLoad()
     {
-        calendar.CreateDate = DateTime.Today;
         int professionalid;
         int.TryParse(Request.QueryString["professionalid"], out professionalid);
         slots.DataSource = new PetDataContext().AvailableTimes.Where(a => a.professionalid == professionalid).OrderBy(a => a.start).ToList();
