@@ -644,6 +644,7 @@ namespace ASP {
             @__ctrl.ValidationGroup = "petInfoValidationGroup";
             @__ctrl.CssClass = "action-button";
             @__ctrl.OnClientClick = "updatepetinformation(this);";
+            @__ctrl.Click += new System.Web.UI.ImageClickEventHandler(this.ImageButton4_Click);
             return @__ctrl;
         }
 
@@ -1602,7 +1603,11 @@ namespace ASP {
         private void @__Render__control1(System.Web.UI.HtmlTextWriter @__w, System.Web.UI.Control parameterContainer) {
             @__w.Write("<script type=\"text/javascript\">\r\n    function canceltheappointment(id, link) {\r\n        __doPostBack('");
             @__w.Write(this.UniqueID);
-            @__w.Write("', id);\r\n    }\r\n\r\n    $(document).ready(function () {\r\n        $('#' + \"");
+            @__w.Write("', id);\r\n    }\r\n\r\n    function loadpetinformation(id) {\r\n        __doPostBack('");
+            @__w.Write(this.UniqueID);
+            @__w.Write("', 'pet' + id);\r\n    }\r\n\r\n    function resetpetinfoform() {\r\n        $('#' + \"");
+            @__w.Write(this.UpdatePanelPetinformation.ClientID);
+            @__w.Write("\").find('input:text, input:hidden, textarea').val('').end().find('select').prop('selectedIndex', 0);\r\n    }\r\n\r\n    // Mono posts the button twice, by its script and by its own submit: the script's postback saves the pet\r\n    function updatepetinformation(button) {\r\n        window.event.preventDefault();\r\n    }\r\n\r\n    // the account is saved by the button's postback\r\n    function updateprofile(button) {\r\n    }\r\n\r\n    $(document).ready(function () {\r\n        $('#' + \"");
             @__w.Write(this.accwin.ClientID);
             @__w.Write("\").dialog({ autoOpen: false, modal: true, width: 800, appendTo: 'form', title: 'My account' });\r\n        $('#tabs').tabs();\r\n\r\n        $('#' + \"");
             @__w.Write(this.ImgProfile.ClientID);

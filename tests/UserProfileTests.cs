@@ -69,6 +69,7 @@ public class UserProfileTests
     private Response Save(Browser browser, string oldPassword)
     {
         return browser.Post(new Dictionary<string, string> { { "firstnameTxt", "Janet" }, { "lastnameTxt", "Roe" }, { "emailTxt", "new" + email }, { "phoneTxt", "777" },
+            { "smsTextCheckBox", "on" },
             { "oldPassTxt", oldPassword }, { "newPassTxt", "pw2" }, { "newPassTxt2", "pw2" }, { "profile$saveProfileBtn.x", "1" }, { "profile$saveProfileBtn.y", "1" } });
     }
 
@@ -78,7 +79,8 @@ public class UserProfileTests
         Response page = Save(SignIn(), "pw");
         Assert.Contains("Saved!", page.Body);
         Assert.Contains("value=\"Janet\"", page.Body);
-        Assert.Equal("Janet|Roe|new" + email + "|777|pw2", Db.Scalar("SELECT firstname || '|' || lastname || '|' || email || '|' || phone || '|' || password FROM Accounts WHERE id = @p0", account));
+        Assert.Contains("name=\"profile$smsTextCheckBox\" checked=\"checked\"", page.Body);
+        Assert.Equal("Janet|Roe|new" + email + "|777|pw2|0|1", Db.Scalar("SELECT firstname || '|' || lastname || '|' || email || '|' || phone || '|' || password || '|' || notifyemail || '|' || notifysms FROM Accounts WHERE id = @p0", account));
     }
 
     [Fact]
@@ -86,6 +88,40 @@ public class UserProfileTests
     {
         Assert.Contains("Saved!", Save(SignIn(), "wrong").Body);
         Assert.Equal("Janet|pw", Db.Scalar("SELECT firstname || '|' || password FROM Accounts WHERE id = @p0", account));
+    }
+
+    // Save as updatepetinformation leaves it: the button's script postback with the pet form
+    private Response SavePet(Browser browser, string petId, string name)
+    {
+        return browser.Post(new Dictionary<string, string> { { "currentpetid", petId }, { "txt_petname", name }, { "ddl_pettype", "1" }, { "txt_petdob", "2019-03-04" }, { "txt_weight", "12.5" },
+            { "ddl_gender", "Female" }, { "ddl_breed", "2" }, { "txt_immuni", "rabies" }, { "txt_spayed", "yes" }, { "txt_addanote", "likes walks" } }, null, "profile$ImageButton4");
+    }
+
+    private string Pet(long id)
+    {
+        return (string)Db.Scalar("SELECT petname || '|' || pettypeid || '|' || gender || '|' || dob || '|' || weight || '|' || breedid || '|' || immunizations || '|' || spayed || '|' || note FROM Pets WHERE id = @p0", id) + " of " + Db.Scalar("SELECT COUNT(*) FROM Pets WHERE userid = @p0", account);
+    }
+
+    [Fact]
+    public void PetsAreSavedLoadedChangedAndNeedAName()
+    {
+        Browser browser = SignIn();
+        long tom = (long)Db.Scalar("SELECT id FROM Pets WHERE userid = @p0", account);
+        Response page = SavePet(browser, "", "Rex");
+        long rex = (long)Db.Scalar("SELECT max(id) FROM Pets WHERE userid = @p0", account);
+        Assert.Contains("Rex - Dog (Female)", Regex.Replace(page.Body, @"\s+", " "));
+        Assert.Contains("name=\"profile$currentpetid\" id=\"profile_currentpetid\" type=\"hidden\" value=\"" + rex + "\"", page.Body);
+        Assert.Equal("Rex|1|Female|2019-03-04|12.5|2|rabies|yes|likes walks of 2", Pet(rex));
+
+        page = browser.Post(null, null, "profile", "pet" + tom);
+        Assert.Contains("value=\"" + tom + "\"", page.Body);
+        Assert.Contains("value=\"Tom\" name=\"profile$txt_petname\"", page.Body);
+        Assert.Contains("<option selected=\"selected\" value=\"2\">Cat</option>", page.Body);
+
+        SavePet(browser, tom.ToString(), "Tommy");
+        Assert.Equal("Tommy|1|Female|2019-03-04|12.5|2|rabies|yes|likes walks of 2", Pet(tom));
+        SavePet(browser, "", "");
+        Assert.Equal(2L, Db.Scalar("SELECT COUNT(*) FROM Pets WHERE userid = @p0", account));
     }
 
     [Fact]

@@ -15,7 +15,7 @@ CREATE TABLE HappyCustomersImages (id INTEGER PRIMARY KEY AUTOINCREMENT, profess
 CREATE TABLE ProfessionalCovers (id INTEGER PRIMARY KEY AUTOINCREMENT, professionalid INTEGER NOT NULL, imageURL TEXT, occurred DATETIME NOT NULL);
 CREATE TABLE PetTypes (id INTEGER PRIMARY KEY AUTOINCREMENT, pettype TEXT);
 CREATE TABLE Breeds (id INTEGER PRIMARY KEY AUTOINCREMENT, breedname TEXT);
-CREATE TABLE Pets (id INTEGER PRIMARY KEY AUTOINCREMENT, userid INTEGER NOT NULL, pettypeid INTEGER NOT NULL, petname TEXT, gender TEXT);
+CREATE TABLE Pets (id INTEGER PRIMARY KEY AUTOINCREMENT, userid INTEGER NOT NULL, pettypeid INTEGER NOT NULL, petname TEXT, gender TEXT, dob TEXT, weight REAL, breedid INTEGER, immunizations TEXT, spayed TEXT, note TEXT);
 
 -- Profiles (Web.config: profile provider)
 CREATE TABLE Profiles (pId GUID PRIMARY KEY, Username TEXT, ApplicationName TEXT, IsAnonymous BIT, LastActivityDate DATETIME, LastUpdatedDate DATETIME);

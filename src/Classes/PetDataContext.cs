@@ -231,6 +231,12 @@ public class Pet
     [Column] public int pettypeid { get; set; }
     [Column] public string petname { get; set; }
     [Column] public string gender { get; set; }
+    [Column] public string dob { get; set; }
+    [Column] public double? weight { get; set; }
+    [Column] public int? breedid { get; set; }
+    [Column] public string immunizations { get; set; }
+    [Column] public string spayed { get; set; }
+    [Column] public string note { get; set; }
 
     private EntityRef<PetType> _PetType;
     [Association(Storage = "_PetType", ThisKey = "pettypeid", OtherKey = "id", IsForeignKey = true)]

@@ -32,6 +32,10 @@ public partial class Controls_UserProfile : System.Web.UI.UserControl, IPostBack
         if (!this.Visible)
             return;
 
+        // the control's own postbacks (loadpetinformation, canceltheappointment) update its panels; the account's Save posts the page
+        ScriptManager.GetCurrent(Page).RegisterAsyncPostBackControl(this);
+        ScriptManager.GetCurrent(Page).RegisterPostBackControl(saveProfileBtn);
+
         if (Session["petlog"] == null || ProfessionalID != Int32.Parse(Session["petlog"].ToString()))
         {
             BuildPage();
@@ -145,6 +149,8 @@ public partial class Controls_UserProfile : System.Web.UI.UserControl, IPostBack
                 _account.email = emailTxt.Text;
             if (phoneTxt.Text.Trim() != "")
                 _account.phone = phoneTxt.Text;
+            _account.notifyemail = emailCheckBox.Checked;
+            _account.notifysms = smsTextCheckBox.Checked;
 
             if (oldPassTxt.Text != "" && _account.password == oldPassTxt.Text && newPassTxt.Text.Trim() != "")
             {
@@ -183,10 +189,65 @@ public partial class Controls_UserProfile : System.Web.UI.UserControl, IPostBack
         }
     }
 
-    // canceltheappointment(id) posts the appointment id back to the control
+    // canceltheappointment(id) posts the appointment id back to the control, loadpetinformation(id) "pet" and the pet id
     public void RaisePostBackEvent(string eventArgument)
     {
-        removeAppointmentBtn_Click(new ImageButton { CommandArgument = eventArgument }, null);
+        if (eventArgument.StartsWith("pet"))
+            LoadPet(Int32.Parse(eventArgument.Substring(3)));
+        else
+            removeAppointmentBtn_Click(new ImageButton { CommandArgument = eventArgument }, null);
+    }
+    #endregion
+
+    #region PetsTab
+    protected void LoadPet(int petID)
+    {
+        Pet _pet = new PetDataContext().Pets.Where(p => p.id == petID && p.userid == Int32.Parse(Session["petlog"].ToString())).First();
+        currentpetid.Value = _pet.id.ToString();
+        txt_petname.Text = _pet.petname;
+        ddl_pettype.SelectedValue = _pet.pettypeid.ToString();
+        txt_petdob.Text = _pet.dob;
+        txt_weight.Text = _pet.weight.ToString();
+        ddl_gender.Value = _pet.gender;
+        ddl_breed.SelectedValue = _pet.breedid.ToString();
+        txt_immuni.Text = _pet.immunizations;
+        txt_spayed.Text = _pet.spayed;
+        txt_addanote.Value = _pet.note;
+        UpdatePanelPetinformation.Update();
+    }
+
+    // saves a new pet when currentpetid is empty, else the pet it holds
+    protected void ImageButton4_Click(object sender, ImageClickEventArgs e)
+    {
+        if (Session["petlog"] == null || ProfessionalID != Int32.Parse(Session["petlog"].ToString()))
+        {
+            BuildPage();
+            return;
+        }
+        if (!Page.IsValid)
+            return;
+
+        using (PetDataContext _dataContext = new PetDataContext())
+        {
+            int userid = Int32.Parse(Session["petlog"].ToString());
+            Pet _pet = new Pet { userid = userid };
+            if (currentpetid.Value != "")
+                _pet = _dataContext.Pets.Where(p => p.id == Int32.Parse(currentpetid.Value) && p.userid == userid).First();
+            else
+                _dataContext.Pets.InsertOnSubmit(_pet);
+            _pet.petname = txt_petname.Text;
+            _pet.pettypeid = Int32.Parse(ddl_pettype.SelectedValue);
+            _pet.dob = txt_petdob.Text;
+            _pet.weight = Double.Parse(txt_weight.Text, System.Globalization.CultureInfo.InvariantCulture);
+            _pet.gender = ddl_gender.Value;
+            _pet.breedid = Int32.Parse(ddl_breed.SelectedValue);
+            _pet.immunizations = txt_immuni.Text;
+            _pet.spayed = txt_spayed.Text;
+            _pet.note = txt_addanote.Value;
+            _dataContext.SubmitChanges();
+            BuildPage();
+            LoadPet(_pet.id);
+        }
     }
     #endregion
 
