@@ -7,6 +7,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.Profile;
 using System.Data.Common;
+using System.Globalization;
 using System.Linq;
 using System.Linq.Expressions;
 
@@ -193,21 +194,20 @@ public partial class Controls_UserProfile : System.Web.UI.UserControl, IPostBack
     public void RaisePostBackEvent(string eventArgument)
     {
         if (eventArgument.StartsWith("pet"))
-            LoadPet(Int32.Parse(eventArgument.Substring(3)));
+            ShowPet(new PetDataContext().Pets.Where(p => p.id == Int32.Parse(eventArgument.Substring(3)) && p.userid == Int32.Parse(Session["petlog"].ToString())).First());
         else
             removeAppointmentBtn_Click(new ImageButton { CommandArgument = eventArgument }, null);
     }
     #endregion
 
     #region PetsTab
-    protected void LoadPet(int petID)
+    protected void ShowPet(Pet _pet)
     {
-        Pet _pet = new PetDataContext().Pets.Where(p => p.id == petID && p.userid == Int32.Parse(Session["petlog"].ToString())).First();
         currentpetid.Value = _pet.id.ToString();
         txt_petname.Text = _pet.petname;
         ddl_pettype.SelectedValue = _pet.pettypeid.ToString();
         txt_petdob.Text = _pet.dob;
-        txt_weight.Text = _pet.weight.ToString();
+        txt_weight.Text = Convert.ToString(_pet.weight, CultureInfo.InvariantCulture);
         ddl_gender.Value = _pet.gender;
         ddl_breed.SelectedValue = _pet.breedid.ToString();
         txt_immuni.Text = _pet.immunizations;
@@ -230,15 +230,15 @@ public partial class Controls_UserProfile : System.Web.UI.UserControl, IPostBack
         using (PetDataContext _dataContext = new PetDataContext())
         {
             int userid = Int32.Parse(Session["petlog"].ToString());
-            Pet _pet = new Pet { userid = userid };
-            if (currentpetid.Value != "")
-                _pet = _dataContext.Pets.Where(p => p.id == Int32.Parse(currentpetid.Value) && p.userid == userid).First();
+            Pet _pet;
+            if (currentpetid.Value == "")
+                _dataContext.Pets.InsertOnSubmit(_pet = new Pet { userid = userid });
             else
-                _dataContext.Pets.InsertOnSubmit(_pet);
+                _pet = _dataContext.Pets.Where(p => p.id == Int32.Parse(currentpetid.Value) && p.userid == userid).First();
             _pet.petname = txt_petname.Text;
             _pet.pettypeid = Int32.Parse(ddl_pettype.SelectedValue);
             _pet.dob = txt_petdob.Text;
-            _pet.weight = Double.Parse(txt_weight.Text, System.Globalization.CultureInfo.InvariantCulture);
+            _pet.weight = Double.Parse(txt_weight.Text, CultureInfo.InvariantCulture);
             _pet.gender = ddl_gender.Value;
             _pet.breedid = Int32.Parse(ddl_breed.SelectedValue);
             _pet.immunizations = txt_immuni.Text;
@@ -246,7 +246,7 @@ public partial class Controls_UserProfile : System.Web.UI.UserControl, IPostBack
             _pet.note = txt_addanote.Value;
             _dataContext.SubmitChanges();
             BuildPage();
-            LoadPet(_pet.id);
+            ShowPet(_pet);
         }
     }
     #endregion
