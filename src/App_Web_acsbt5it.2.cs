@@ -1369,7 +1369,7 @@ namespace ASP {
             @__ctrl.ID = "RegularExpressionValidator2";
             @__ctrl.ErrorMessage = "Please enter the subject";
             @__ctrl.Display = System.Web.UI.WebControls.ValidatorDisplay.Dynamic;
-            @__ctrl.ValidationExpression = "^(?!Subject).*$";
+            @__ctrl.ValidationExpression = "^(?!Subject$).*$";
             @__ctrl.ValidationGroup = "sendmessageValidationGroup";
             @__ctrl.ControlToValidate = "txt_subject";
             return @__ctrl;

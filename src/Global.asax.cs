@@ -43,8 +43,8 @@ public partial class Global : System.Web.HttpApplication {
     }
 
     protected void Application_EndRequest(object sender, EventArgs e) {
-        // Mono answers a signed-in request with a new or expired anonymous cookie; the browser keeps the one it had, as on ASP.NET.
-        if (Request.IsAuthenticated) Response.Cookies.Remove(".ASPXANONYMOUS");
+        // Mono answers a signed-in request with a new anonymous cookie; the browser gets none, as on ASP.NET, but the expired one that clears it after the migration.
+        if (Request.IsAuthenticated && Array.IndexOf(Response.Cookies.AllKeys, ".ASPXANONYMOUS") >= 0 && Response.Cookies[".ASPXANONYMOUS"].Expires > DateTime.Now) Response.Cookies.Remove(".ASPXANONYMOUS");
     }
 
     protected void FormsAuthentication_OnAuthenticate(Object sender, FormsAuthenticationEventArgs e) {

@@ -24,6 +24,7 @@ public class ProviderSignInTests
         Response page = new Browser().Get("providers/login.aspx");
         Assert.Contains("login$emailLogin", page.Body);
         Assert.Contains("create$btncreateUser", page.Body);
+        Assert.Contains("create$btncreateUser", new Browser().Get("providers/login.aspx?type=createnew").Body);
     }
 
     [Fact]
@@ -32,6 +33,10 @@ public class ProviderSignInTests
         string email = Db.Unique("new") + "@example.com";
         Browser browser = new Browser();
         browser.Get("providers/login.aspx");
+        Dictionary<string, string> fields = CreateFields(email);
+        fields["passwod2"] = "secret2";
+        Assert.Contains("Passwords do not match!", browser.Post(fields, "btncreateUser").Body);
+        Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM Accounts WHERE email = @p0", email));
         Response page = browser.Post(CreateFields(email), "btncreateUser");
         Assert.Contains("An activation email has been sent!", page.Body);
         Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM Accounts WHERE email = @p0", email));

@@ -32,11 +32,11 @@ public class UserProfileTests
         return time.ToString("yyyy-MM-dd HH:mm:ss");
     }
 
-    private Browser SignIn()
+    private Browser SignIn(string address = null)
     {
         Browser browser = new Browser();
         browser.Get("account.aspx");
-        browser.Post(new Dictionary<string, string> { { "email", email }, { "password", "pw" } }, "signinBtn");
+        browser.Post(new Dictionary<string, string> { { "email", address ?? email }, { "password", "pw" } }, "signinBtn");
         browser.Follow();
         return browser;
     }
@@ -127,6 +127,11 @@ public class UserProfileTests
     [Fact]
     public void CancelRemovesAppointmentAndFreesSlot()
     {
+        string other = Db.Unique("other") + "@example.com";
+        Db.Scalar("INSERT INTO Accounts (email, password, firstname) VALUES (@p0, 'pw', 'Olga')", other);
+        SignIn(other).Post(null, null, "profile", future.ToString());
+        Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM Appointments WHERE id = @p0", future));
+
         Browser browser = SignIn();
         Response page = browser.Post(null, null, "profile", future.ToString());
         Assert.DoesNotContain("canceltheappointment(" + future, page.Body);

@@ -55,7 +55,8 @@ public partial class CreateUser : System.Web.UI.UserControl
     protected void Page_Load(object sender, EventArgs e)
     {
         if (!String.IsNullOrEmpty(Request.Form["wp_username"]) &&
-            !String.IsNullOrEmpty(Request.Form["wp_password"]))
+            !String.IsNullOrEmpty(Request.Form["wp_password"]) &&
+            IsUser(Request.Form["wp_username"].ToLower(), Request.Form["wp_password"]))
         {
             HttpCookie loginCookie = new HttpCookie(FormsAuthentication.FormsCookieName,
                                                     FormsAuthentication.GetAuthCookie(Request.Form["wp_username"],
@@ -69,7 +70,7 @@ public partial class CreateUser : System.Web.UI.UserControl
             loginUserPanel.Visible = false;
 
 			String returnUrl = Request.QueryString["ReturnUrl"];
-			if (String.IsNullOrEmpty(returnUrl) == false)
+			if (String.IsNullOrEmpty(returnUrl) == false && HttpUtils.IsLocalUrl(returnUrl))
 			{
 				Response.Redirect(returnUrl);
 			}
@@ -77,7 +78,7 @@ public partial class CreateUser : System.Web.UI.UserControl
 			{
 				createUserPanel.Visible = false;
 				loggedPanel.Visible = true;
-				loggedInfo.Text = "Logged on as: " + Context.User.Identity.Name;
+				loggedInfo.Text = "Logged on as: " + HttpUtility.HtmlEncode(Context.User.Identity.Name);
 			}
         }
         else
@@ -90,6 +91,11 @@ public partial class CreateUser : System.Web.UI.UserControl
 
     protected void btncreateUser_Click(object sender, EventArgs e)
     {
+        if (passwod1.Text.Trim() != passwod2.Text.Trim())
+        {
+            SetCreateUserInfo("Passwords do not match!", true);
+            return;
+        }
         if (CreateUserRequested != null)
         {
             CreateUserRequested(this, new CreateUserEventArgs(email.Text.Trim(), passwod1.Text.Trim(), firstName.Text.Trim(), lastName.Text.Trim(), phone.Text.Trim()));
@@ -129,21 +135,21 @@ public partial class CreateUser : System.Web.UI.UserControl
                     Response.Redirect(HttpUtils.MakeSecUrl(this.Request.Url.AbsoluteUri), true);
                 } else {
                     String returnUrl = Request.QueryString["ReturnUrl"];
-                    if (String.IsNullOrEmpty(returnUrl) == false) {
+                    if (String.IsNullOrEmpty(returnUrl) == false && HttpUtils.IsLocalUrl(returnUrl)) {
                         Response.Redirect(returnUrl);
                     } else {
                         if (Profile.UserType == Utils.PROVIDER_TYPE) {
                             loginUserPanel.Visible = false;
                             createUserPanel.Visible = false;
                             loggedPanel.Visible = true;
-                            loggedInfo.Text = "Logged on as: " + Context.User.Identity.Name + "; " + "<a href='providers/leads.aspx'>Go to Professional page</a>";
+                            loggedInfo.Text = "Logged on as: " + HttpUtility.HtmlEncode(email) + "; " + "<a href='providers/leads.aspx'>Go to Professional page</a>";
                         } else if (Profile.UserType == Utils.ADMIN_TYPE) {
                             loginUserPanel.Visible = false;
                             createUserPanel.Visible = false;
                             loggedPanel.Visible = true;
-                            loggedInfo.Text = "Logged on as: " + Context.User.Identity.Name + "; " + "<a href='administration/default.aspx'>Go to administration page</a>";
+                            loggedInfo.Text = "Logged on as: " + HttpUtility.HtmlEncode(email) + "; " + "<a href='administration/default.aspx'>Go to administration page</a>";
                         } else {
-                            loggedInfo.Text = "Logged on as: " + Context.User.Identity.Name;
+                            loggedInfo.Text = "Logged on as: " + HttpUtility.HtmlEncode(email);
                             loginUserPanel.Visible = false;
                             Response.Redirect("~/" + Profile.SearchText + (Profile.SearchText == "search.aspx" ? "?" : "&") + "Location=World");
                         }
@@ -155,9 +161,16 @@ public partial class CreateUser : System.Web.UI.UserControl
         }
     }
 
+    // the sign-in posted from another site, checked as btnLoginUser checks it
+    private Boolean IsUser(String email, String password) {
+        using (PetDataContext context = new PetDataContext()) {
+            return context.users.Any(u => u.email == email && u.password == password);
+        }
+    }
+
     public void SetCreateUserInfo(String _text, Boolean _isError) {
         btncreateUser.Enabled = _isError;
         createUserInfo.Text = _text;
-        createUserInfo.ForeColor = (_isError ? System.Drawing.Color.Black : System.Drawing.Color.Red);
+        createUserInfo.ForeColor = (_isError ? System.Drawing.Color.Red : System.Drawing.Color.Black);
     }
 }

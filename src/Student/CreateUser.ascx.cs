@@ -46,14 +46,14 @@ public class CreateUser : System.Web.UI.UserControl
 
     protected void Page_Load(object sender, EventArgs e)
     {
-        if ((Session["petlogProvider"] != null) || (Request.QueryString["type"] == "createnew"))
+        if ((Session["petlogProvider"] != null) || (Request.QueryString["type"] == "createnew" && Session["petlog"] != null))
         {
             if (Type == "Create") return;
             loginUserPanel.Visible = false;
             createUserPanel.Visible = false;
             loggedPanel.Visible = true;
-            var db = new PetDataContext();
-            loggedInfo.Text = "Logged as " + db.Accounts.Where(u => u.id.ToString() == Session["petlog"].ToString()).First().firstname;
+            using (var db = new PetDataContext())
+                loggedInfo.Text = "Logged as " + db.Accounts.Where(u => u.id.ToString() == Session["petlog"].ToString()).First().firstname;
             return;
         }
         if (IsPostBack) return;
@@ -68,6 +68,11 @@ public class CreateUser : System.Web.UI.UserControl
     protected void btncreateUser_Click(object sender, EventArgs e)
     {
         createUserInfo.Text = "";
+        if (passwod1.Text != passwod2.Text)
+        {
+            createUserInfo.Text = "Passwords do not match!";
+            return;
+        }
         var service = new PetService();
         var result = service.CreateLogin(email.Text.Trim(), passwod1.Text.ToString(), firstName.Text.Trim().ToString(), lastName.Text.Trim().ToString(), phone.Text.Trim().ToString(), false);
         if (result.errormsg != null)

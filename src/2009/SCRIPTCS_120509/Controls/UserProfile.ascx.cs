@@ -78,7 +78,7 @@ public partial class Controls_UserProfile : System.Web.UI.UserControl, IPostBack
         AppointmentInfo[] appointments = _webservice.GetAppointments(Int32.Parse(Session["petlog"].ToString()));
 
         #region AppointmentsTab
-        RepeaterFutureAppointments.DataSource = appointments.Where(a => a.start > DateTime.Now.Date);
+        RepeaterFutureAppointments.DataSource = appointments.Where(a => a.start > DateTime.Now);
         RepeaterFutureAppointments.DataBind();
 
         RepeaterPastAppointments.DataSource = appointments.Where(a => a.start < DateTime.Now);
@@ -179,7 +179,9 @@ public partial class Controls_UserProfile : System.Web.UI.UserControl, IPostBack
         {
             using (PetDataContext _dataContext = new PetDataContext())
             {
-                Appointment _appointment = _dataContext.Appointments.Where(ap => ap.id == appointmentID).FirstOrDefault();
+                Appointment _appointment = _dataContext.Appointments.Where(ap => ap.id == appointmentID && ap.accountid == Int32.Parse(Session["petlog"].ToString())).FirstOrDefault();
+                if (_appointment == null)
+                    return;
                 _dataContext.AppReasons.DeleteOnSubmit(_dataContext.AppReasons.Where(r => r.appid == appointmentID).FirstOrDefault());
                 AvailableTime _availabletime = _dataContext.AvailableTimes.Where(at => at.professionalid == _appointment.professionalid && at.start == _appointment.start && at.locked).FirstOrDefault();
                 _availabletime.locked = false;
