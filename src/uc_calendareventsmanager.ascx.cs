@@ -130,11 +130,11 @@ public partial class Controls_new_CalendarEventsManager : System.Web.UI.UserCont
                             lbl3.InnerText = "Status :";
                             deleteEvent.Visible = false;
                             deleteEventRecurrence.Visible = false;
-                            userLocked.Text = "<span class='lbl'>Patient:</span><span class='txt'>" + app.Account.firstname + " " + app.Account.lastname + "</span>";
-                            patienttypelbl.Text  = app.newclient.Value ? "New visit" : "Regular  visit";
+                            userLocked.Text = "<span class='lbl'>Patient:</span><span class='txt'>" + HttpUtility.HtmlEncode(app.Account.firstname + " " + app.Account.lastname) + "</span>";
+                            patienttypelbl.Text  = app.newclient == true ? "New visit" : "Regular  visit";
                             
-                            providerlbl.Text = app.Professional.firstname + " " + app.Professional.lastname;
-                            statuslbl.Text = app.start < DateTime.Now ? "<span class='green'>Pending.</span>" : "Completed";
+                            providerlbl.Text = HttpUtility.HtmlEncode(app.Professional.firstname + " " + app.Professional.lastname);
+                            statuslbl.Text = app.start > DateTime.Now ? "<span class='green'>Pending.</span>" : "Completed";
                             if (app.AppReasons.Count > 0)
                             {
                                 if (app.AppReasons.Count == 1)
@@ -146,17 +146,17 @@ public partial class Controls_new_CalendarEventsManager : System.Web.UI.UserCont
                                     userLocked.Text += "<span class='lbl'>Reasons: </span>";
                                 }
                                 foreach (AppReason reason in app.AppReasons)
-                                    userLocked.Text += "<span class='txt'> "+reason.VisitReason.name+"</span>";
+                                    userLocked.Text += "<span class='txt'> "+HttpUtility.HtmlEncode(reason.VisitReason.name)+"</span>";
                             }
-                            userLocked.Text += "<span class='lbl'>Email: </span><span class='txt'>" + app.Account.email + "</span>";
-                            userLocked.Text += "<span class='lbl gap'>Phone: </span><span class='txt gap'>" + app.Account.phone + "</span> ";
+                            userLocked.Text += "<span class='lbl'>Email: </span><span class='txt'>" + HttpUtility.HtmlEncode(app.Account.email) + "</span>";
+                            userLocked.Text += "<span class='lbl gap'>Phone: </span><span class='txt gap'>" + HttpUtility.HtmlEncode(app.Account.phone) + "</span> ";
                             if (app.petType != null)
                             {
-                                userLocked.Text += "<span class='lbl'>Pet Type: </span><span class='txt'>" + app.petType + "</span>";
+                                userLocked.Text += "<span class='lbl'>Pet Type: </span><span class='txt'>" + HttpUtility.HtmlEncode(app.petType) + "</span>";
                             }
                             if (app.specialInstruction != null)
                             {
-                                userLocked.Text += "<span class='lbl'>Special Instructions: </span><span class='txt'>" + app.specialInstruction.Replace("\n","<br/>") + "</span>";
+                                userLocked.Text += "<span class='lbl'>Special Instructions: </span><span class='txt'>" + HttpUtility.HtmlEncode(app.specialInstruction).Replace("\n","<br/>") + "</span>";
                             }
 
                         }

@@ -108,11 +108,11 @@ public class CalendarTests
     {
         long professional = Professional();
         long account = Db.Id("INSERT INTO Accounts (email, firstname, lastname, phone) VALUES ('bob@example.com', 'Bob', 'Owner', '555-1234')");
-        long app = Db.Id("INSERT INTO Appointments (accountid, professionalid, start, finish, newclient, petType, specialInstruction) VALUES (@p0, @p1, '2030-01-08 10:00:00', '2030-01-08 10:30:00', 1, 'Cat', 'Shy')", account, professional);
+        long app = Db.Id("INSERT INTO Appointments (accountid, professionalid, start, finish, newclient, petType, specialInstruction) VALUES (@p0, @p1, '2020-01-08 10:00:00', '2020-01-08 10:30:00', NULL, NULL, NULL), (@p0, @p1, '2030-01-08 10:00:00', '2030-01-08 10:30:00', 1, 'Cat', 'Shy & <b>old</b>')", account, professional);
         long reason = Db.Id("INSERT INTO VisitReasons (name) VALUES ('Checkup')");
         Db.Scalar("INSERT INTO AppReasons (appid, reasonid) VALUES (@p0, @p1)", app, reason);
-        Db.Scalar("INSERT INTO AvailableTimes (professionalid, eventid, start, finish, locked) VALUES (@p0, @p1, '2030-01-08 09:00:00', '2030-01-08 09:30:00', 0), (@p0, @p2, '2030-01-08 10:00:00', '2030-01-08 10:30:00', 1)",
-            professional, "free" + professional, "booked" + professional);
+        Db.Scalar("INSERT INTO AvailableTimes (professionalid, eventid, start, finish, locked) VALUES (@p0, @p1, '2030-01-08 09:00:00', '2030-01-08 09:30:00', 0), (@p0, @p2, '2030-01-08 10:00:00', '2030-01-08 10:30:00', 1), (@p0, @p3, '2020-01-08 10:00:00', '2020-01-08 10:30:00', 1)",
+            professional, "free" + professional, "booked" + professional, "past" + professional);
 
         Response page = Open(professional, "edit id=free" + professional).Last;
         Assert.Contains("Free", page.Body);
@@ -121,9 +121,14 @@ public class CalendarTests
         Assert.Contains("value=\"Delete\"", page.Body);
 
         page = Open(professional, "edit id=booked" + professional).Last;
-        foreach (string text in new[] { "Bob Owner", "New visit", "Paula Vet", "Checkup", "bob@example.com", "555-1234", "Cat", "Shy" })
+        foreach (string text in new[] { "Bob Owner", "New visit", "Paula Vet", "Checkup", "bob@example.com", "555-1234", "Cat", "Shy &amp; &lt;b&gt;old&lt;/b&gt;", "Pending." })
             Assert.Contains(text, page.Body);
         Assert.DoesNotContain("deleteEvent", page.Body);
+
+        // a past appointment, with no new-client flag
+        page = Open(professional, "edit id=past" + professional).Last;
+        Assert.Contains("Regular  visit", page.Body);
+        Assert.Contains(">Completed<", page.Body);
     }
 
     // A monthly run of Mondays; then one occurrence is deleted, then the series, whose booked slot keeps a "Booked" event.

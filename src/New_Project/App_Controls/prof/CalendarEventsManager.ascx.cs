@@ -142,7 +142,7 @@ public class Controls_CalendarEventsManager : System.Web.UI.UserControl
                         {
                             deleteEvent.Visible = false;
                             deleteEventRecurrence.Visible = false;
-                            userLocked.Text = "Booked by: " + app.Account.firstname + " " + app.Account.lastname;
+                            userLocked.Text = "Booked by: " + HttpUtility.HtmlEncode(app.Account.firstname + " " + app.Account.lastname);
                             if (app.AppReasons.Count > 0)
                             {
                                 if (app.AppReasons.Count == 1)
@@ -155,15 +155,15 @@ public class Controls_CalendarEventsManager : System.Web.UI.UserControl
                                 }
                                 foreach (AppReason ar in app.AppReasons)
                                 {
-                                    userLocked.Text += "- " + ar.VisitReason.name + "<br />";
+                                    userLocked.Text += "- " + HttpUtility.HtmlEncode(ar.VisitReason.name) + "<br />";
                                 }
                             }
-                            userLocked.Text += "<br />Email: " + app.Account.email;
-                            userLocked.Text += "<br />Phone: " + app.Account.phone;
+                            userLocked.Text += "<br />Email: " + HttpUtility.HtmlEncode(app.Account.email);
+                            userLocked.Text += "<br />Phone: " + HttpUtility.HtmlEncode(app.Account.phone);
                             if (app.petType != null)
-                                userLocked.Text += "<br /><br />Pet Type: " + app.petType;
+                                userLocked.Text += "<br /><br />Pet Type: " + HttpUtility.HtmlEncode(app.petType);
                             if (app.specialInstruction != null)
-                                userLocked.Text += "<br /><br />Special Instructions: <br/>" + app.specialInstruction.Replace("\n", "<br/>");
+                                userLocked.Text += "<br /><br />Special Instructions: <br/>" + HttpUtility.HtmlEncode(app.specialInstruction).Replace("\n", "<br/>");
                         }
                         else//there is an appointment but no LOCK ref here
                         {
