@@ -5,7 +5,7 @@
     <img id="professionalImage" runat="server" alt="" />
     <p><asp:Label ID="professionalDescription" runat="server" /></p>
     <asp:Repeater ID="RepeaterFields" runat="server" OnItemDataBound="RepeaterFields_ItemDataBound">
-        <ItemTemplate><p class="field"><img id="ItemImage" runat="server" visible="false" alt="" /> <%# Eval("contents") %></p></ItemTemplate>
+        <ItemTemplate><p class="field"><img id="ItemImage" runat="server" visible="false" alt="" /> <%# HttpUtility.HtmlEncode(Eval("contents")) %></p></ItemTemplate>
     </asp:Repeater>
     <a id="dialog_link" runat="server">View profile</a>
 </div>

@@ -63,9 +63,9 @@ public partial class Controls_PopUpControl : System.Web.UI.UserControl
 			dialog_link.HRef = String.Format("~/professional.aspx?id={0}&catid={1}&resid={2}", item.id, Server.UrlEncode(DropDownCategories), Server.UrlEncode(DropDownReason));
 		}
 
-		officeNameLink.Text = item.name + " (" + item.firstname + " " + item.lastname + ")";
+		officeNameLink.Text = HttpUtility.HtmlEncode(item.name + " (" + item.firstname + " " + item.lastname + ")");
 		LiteralName.Text = officeNameLink.Text;
-		professionalDescription.Text = item.address1 + "<br/>" + item.address2;
+		professionalDescription.Text = HttpUtility.HtmlEncode(item.address1) + "<br/>" + HttpUtility.HtmlEncode(item.address2);
         professionalImage.Src = "~/ProfessionalImage.aspx?professionalid=" + item.id;
 		RepeaterFields.DataSource = item.fields.Where(f => !String.IsNullOrEmpty(f.contents));
         RepeaterFields.DataBind();

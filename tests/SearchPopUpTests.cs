@@ -44,4 +44,17 @@ public class SearchPopUpTests
         Assert.Equal(2, Regex.Matches(popUp, "class=\"field\"").Count);
         Assert.Matches("<img src=\"SpecialsImage.aspx\\?professionalid=" + id + "\"[^>]*/> 20% off grooming</p><p class=\"field\"> Open on Saturdays</p>", popUp);
     }
+
+    // Names, addresses and fields are shown as typed, "&" and "<b>" included.
+    [Fact]
+    public void PopUpShowsTextAsTyped()
+    {
+        string name = Db.Unique("Clinic");
+        long id = Db.Id("INSERT INTO Professionals (accountid, name, firstname, lastname, address1, address2) VALUES (0, @p0, 'Dana & Bo', 'Reed', '<b>12</b> Elm', 'Springfield')", name);
+        Db.Scalar("INSERT INTO ProfessionalFields (professionalid, typefieldid, contents) VALUES (@p0, 1, 'Cats & <b>dogs</b>')", id);
+        string popUp = PopUp(new Browser().Get("search.aspx"), name);
+        Assert.Equal(2, Regex.Matches(popUp, Regex.Escape(name + " (Dana &amp; Bo Reed)")).Count);
+        Assert.Contains("&lt;b&gt;12&lt;/b&gt; Elm<br/>Springfield", popUp);
+        Assert.Contains("Cats &amp; &lt;b&gt;dogs&lt;/b&gt;", popUp);
+    }
 }
