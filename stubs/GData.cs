@@ -15,6 +15,11 @@ namespace Google.GData.Client
     {
         public string Text;
     }
+
+    public class AtomContent
+    {
+        public string Content;
+    }
 }
 
 namespace Google.GData.Extensions
@@ -46,6 +51,7 @@ namespace Google.GData.Calendar
     {
         public string EventId;
         public AtomTextConstruct Title = new AtomTextConstruct();
+        public AtomContent Content = new AtomContent();
         public List<When> Times = new List<When>();
         public Recurrence Recurrence;
         internal string Feed;

@@ -23,6 +23,7 @@ public class GoogleCalendar
         EventEntry entry = new EventEntry();
         entry.Title.Text = title;
         entry.Times.Add(new When(start, end));
+        entry.Content.Content = content;
         return service.Insert(feed, entry);
     }
 
