@@ -190,7 +190,7 @@ public partial class Controls_new_CalendarEventsManager : System.Web.UI.UserCont
             }
             else
             {
-                professional = new PetDataContext().Professionals.Where(o => o.accountid == professionalid).FirstOrDefault();
+                professional = new PetDataContext().Professionals.Where(o => o.accountid == Convert.ToInt32(Session["petlogProvider"])).FirstOrDefault();
             }
             //Check if professional exists
             if (professional != null)
@@ -275,7 +275,7 @@ public partial class Controls_new_CalendarEventsManager : System.Web.UI.UserCont
             }
             else
             {
-                professional = context.Professionals.Where(o => o.accountid == professionalid).FirstOrDefault();
+                professional = context.Professionals.Where(o => o.accountid == Convert.ToInt32(Session["petlogProvider"])).FirstOrDefault();
             }
             //Check if professional exists
             if (professional != null)

@@ -194,7 +194,7 @@ public class Controls_CalendarEventsManager : System.Web.UI.UserControl
         if (Request.QueryString["professionalid"] != null && Int32.TryParse(Request.QueryString["professionalid"].ToString(), out professionalid))
             professional = new PetDataContext().Professionals.Where(o => o.id == professionalid).FirstOrDefault();
         else
-            professional = new PetDataContext().Professionals.Where(o => o.accountid == professionalid).FirstOrDefault();
+            professional = new PetDataContext().Professionals.Where(o => o.accountid == ((Account)ApplicationInstance.Session["Account"]).id).FirstOrDefault();
         if (professional != null)
         {
         DateTime start = DateTime.Parse(DateTime.Parse(dateLbl.Text).ToLongDateString() + " " + startTimeDropDown.SelectedValue);
