@@ -264,20 +264,20 @@ public class Controls_CalendarEventsManager : System.Web.UI.UserControl
                 if (alttpid != null)
                     professional = db.Professionals.Where(o => o.id == (int)ApplicationInstance.Session["availableTimeProfId"]).FirstOrDefault();
                 else
-                    professional = ((Account)ApplicationInstance.Session["Account"]).Professional;
+                    professional = db.Professionals.Where(o => o.accountid == ((Account)ApplicationInstance.Session["Account"]).id).FirstOrDefault();
             }
             else
-                professional = ((Account)ApplicationInstance.Session["Account"]).Professional;
+                professional = db.Professionals.Where(o => o.accountid == ((Account)ApplicationInstance.Session["Account"]).id).FirstOrDefault();
             if (professional != null)
             {
                 bool recurrence = false;
-                var mindate = db.AvailableTimes.Where(a => a.eventid.Contains(EventID)).OrderBy(d => d.start).FirstOrDefault().start;
-                var maxdate = db.AvailableTimes.Where(a => a.eventid.Contains(EventID)).OrderByDescending(d => d.finish).FirstOrDefault().finish;
                 if (((Button)sender).CommandName == "recurrence" && EventID.IndexOf("_") != -1)
                 {
                     EventID = EventID.Remove(EventID.IndexOf("_"), EventID.Length - EventID.IndexOf("_"));
                     recurrence = true; ;
                 }
+                var mindate = db.AvailableTimes.Where(a => a.eventid.Contains(EventID)).OrderBy(d => d.start).FirstOrDefault().start;
+                var maxdate = db.AvailableTimes.Where(a => a.eventid.Contains(EventID)).OrderByDescending(d => d.finish).FirstOrDefault().finish;
                 new GoogleCalendar().DeleteCalendarEntry(new Google.GData.Calendar.CalendarService("GoogleService"), new Uri(professional.calendarurl.Replace("public", "private")), EventID);
                 if (recurrence == true)
                 {
