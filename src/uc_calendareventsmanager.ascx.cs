@@ -288,6 +288,10 @@ public partial class Controls_new_CalendarEventsManager : System.Web.UI.UserCont
                     EventID = EventID.Remove(EventID.IndexOf("_"), EventID.Length - EventID.IndexOf("_"));
                     recurrence = true;
                 }
+                if (context.AvailableTimes.Where(a => a.eventid.Contains(EventID)).Count() == 0)
+                {
+                    return;
+                }
                 DateTime tempMin = context.AvailableTimes.Where(a => a.eventid.Contains(EventID)).OrderBy(d => d.start).FirstOrDefault().start;
                 DateTime tempMax = context.AvailableTimes.Where(a => a.eventid.Contains(EventID)).OrderByDescending(d => d.finish).FirstOrDefault().finish;
                 new GoogleCalendar().DeleteCalendarEntry(new CalendarService("GoogleService"), new Uri(professional.calendarurl.Replace("public", "private")), EventID);

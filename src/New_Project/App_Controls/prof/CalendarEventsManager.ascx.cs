@@ -276,6 +276,8 @@ public class Controls_CalendarEventsManager : System.Web.UI.UserControl
                     EventID = EventID.Remove(EventID.IndexOf("_"), EventID.Length - EventID.IndexOf("_"));
                     recurrence = true; ;
                 }
+                if (db.AvailableTimes.Where(a => a.eventid.Contains(EventID)).Count() == 0)
+                    return;
                 var mindate = db.AvailableTimes.Where(a => a.eventid.Contains(EventID)).OrderBy(d => d.start).FirstOrDefault().start;
                 var maxdate = db.AvailableTimes.Where(a => a.eventid.Contains(EventID)).OrderByDescending(d => d.finish).FirstOrDefault().finish;
                 new GoogleCalendar().DeleteCalendarEntry(new Google.GData.Calendar.CalendarService("GoogleService"), new Uri(professional.calendarurl.Replace("public", "private")), EventID);
