@@ -6,7 +6,7 @@ public class SearchPopUpTests
 {
     private static long AddProfessional(string name)
     {
-        return Db.Id("INSERT INTO Professionals (accountid, name, firstname, lastname, address1, address2) VALUES (0, @p0, 'Dana', 'Reed', '12 Elm Street', 'Springfield')", name);
+        return Db.Id("INSERT INTO Professionals (accountid, name, firstname, lastname, address1, address2) VALUES (0, @p0, 'Dana & Bo', 'Reed', '12 Elm & Oak <b>Street</b>', 'Springfield')", name);
     }
 
     // The popup of the professional with the given name, as the search page shows it.
@@ -24,8 +24,8 @@ public class SearchPopUpTests
         long id = AddProfessional(name);
         Browser browser = new Browser();
         string popUp = PopUp(browser.Get("search.aspx"), name);
-        Assert.Equal(2, Regex.Matches(popUp, Regex.Escape(name + " (Dana Reed)")).Count);
-        Assert.Contains("12 Elm Street<br/>Springfield", popUp);
+        Assert.Equal(2, Regex.Matches(popUp, Regex.Escape(name + " (Dana &amp; Bo Reed)")).Count);
+        Assert.Contains("12 Elm &amp; Oak &lt;b&gt;Street&lt;/b&gt;<br/>Springfield", popUp);
         Assert.Contains("src=\"ProfessionalImage.aspx?professionalid=" + id + "\"", popUp);
         Assert.Contains("href=\"professional.aspx?id=" + id + "&amp;catid=&amp;resid=\"", popUp);
 
@@ -39,22 +39,9 @@ public class SearchPopUpTests
         string name = Db.Unique("Clinic");
         long id = AddProfessional(name);
         byte[] picture = { 1, 2, 3 };
-        Db.Scalar("INSERT INTO ProfessionalFields (professionalid, typefieldid, contents, image) VALUES (@p0, 1, '20% off grooming', @p1), (@p0, 1, 'Open on Saturdays', NULL), (@p0, 1, '', @p1)", id, picture);
+        Db.Scalar("INSERT INTO ProfessionalFields (professionalid, typefieldid, contents, image) VALUES (@p0, 1, '20% off grooming', @p1), (@p0, 1, 'Open on Saturdays & <b>Sundays</b>', NULL), (@p0, 1, '', @p1)", id, picture);
         string popUp = PopUp(new Browser().Get("search.aspx"), name);
         Assert.Equal(2, Regex.Matches(popUp, "class=\"field\"").Count);
-        Assert.Matches("<img src=\"SpecialsImage.aspx\\?professionalid=" + id + "\"[^>]*/> 20% off grooming</p><p class=\"field\"> Open on Saturdays</p>", popUp);
-    }
-
-    // Names, addresses and fields are shown as typed, "&" and "<b>" included.
-    [Fact]
-    public void PopUpShowsTextAsTyped()
-    {
-        string name = Db.Unique("Clinic");
-        long id = Db.Id("INSERT INTO Professionals (accountid, name, firstname, lastname, address1, address2) VALUES (0, @p0, 'Dana & Bo', 'Reed', '<b>12</b> Elm', 'Springfield')", name);
-        Db.Scalar("INSERT INTO ProfessionalFields (professionalid, typefieldid, contents) VALUES (@p0, 1, 'Cats & <b>dogs</b>')", id);
-        string popUp = PopUp(new Browser().Get("search.aspx"), name);
-        Assert.Equal(2, Regex.Matches(popUp, Regex.Escape(name + " (Dana &amp; Bo Reed)")).Count);
-        Assert.Contains("&lt;b&gt;12&lt;/b&gt; Elm<br/>Springfield", popUp);
-        Assert.Contains("Cats &amp; &lt;b&gt;dogs&lt;/b&gt;", popUp);
+        Assert.Matches("<img src=\"SpecialsImage.aspx\\?professionalid=" + id + "\"[^>]*/> 20% off grooming</p><p class=\"field\"> Open on Saturdays &amp; &lt;b&gt;Sundays&lt;/b&gt;</p>", popUp);
     }
 }
