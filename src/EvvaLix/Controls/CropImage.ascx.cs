@@ -77,7 +77,7 @@ public class Controls_CropImage : System.Web.UI.UserControl
         System.Uri path = new System.Uri(Server.MapPath("~") + "/");
 
         ImageHelper helper = new ImageHelper();
-        System.Drawing.Image Image = helper.ImageFromFile(Server.UrlDecode(Server.MapPath(this.jcrop_panel_preview.Src)).ToString());
+        System.Drawing.Image Image = helper.ImageFromFile(Server.MapPath(this.jcrop_panel_preview.Src));
         
         // Crop image according to crop selection
         Bitmap img = helper.cropImage(Image, new Rectangle(fieldX, fieldY, fieldWidth, fieldHeight));
@@ -91,7 +91,7 @@ public class Controls_CropImage : System.Web.UI.UserControl
             if (pro != null)
             {
                 string covername = pro.firstname.Replace(" ", "_") + "_" + pro.lastname.Replace(" ", "_") + "_cover.jpeg";
-                string savedPath = helper.saveJpeg(img, covername, path.AbsolutePath + ConfigurationManager.AppSettings["ProfessionalCoverFolder"], 90);
+                string savedPath = helper.saveJpeg(img, covername, path.LocalPath + ConfigurationManager.AppSettings["ProfessionalCoverFolder"], 90);
 
                 ProfessionalCover cover = new ProfessionalCover();
                 cover.occurred = DateTime.Now;
