@@ -387,7 +387,7 @@ namespace ASP {
             __w.Write(jcrop_panel_target.ClientID);
             __w.Write("\").height();\r\n\t\t    }\r\n\t\t    image.src = $(\"#");
             __w.Write(jcrop_panel_target.ClientID);
-            __w.Write(".src\");\r\n\r\n\r\n\t        ");
+            __w.Write("\").attr(\"src\");\r\n\r\n\r\n\t        ");
             __w.Write("});");
             __w.Write("\r\n                 </script>\r\n         ");
         }
