@@ -10,14 +10,18 @@ public class ImageHelper
     public Image ImageFromFile(string path)
     {
         using (FileStream stream = File.OpenRead(path))
+        using (Image image = Image.FromStream(stream))
         {
-            return new Bitmap(Image.FromStream(stream));
+            return new Bitmap(image);
         }
     }
 
     public Bitmap cropImage(Image image, Rectangle area)
     {
-        return new Bitmap(image).Clone(area, PixelFormat.Format24bppRgb);
+        using (Bitmap bitmap = new Bitmap(image))
+        {
+            return bitmap.Clone(area, PixelFormat.Format24bppRgb);
+        }
     }
 
     public Bitmap resizeImage(Image image, Size size)

@@ -152,6 +152,7 @@ public class PetService
         {
             Bitmap thumbnail = helper.resizeImage(picture, new Size(100, Math.Max(1, picture.Height * 100 / picture.Width)));
             string thumbnailName = helper.saveJpeg(thumbnail, "thumb_" + Path.GetFileNameWithoutExtension(name) + ".jpeg", path, 90);
+            thumbnail.Dispose();
             return new List<string> { name, thumbnailName };
         }
     }

@@ -81,9 +81,12 @@ public class Controls_CropImage : System.Web.UI.UserControl
         
         // Crop image according to crop selection
         Bitmap img = helper.cropImage(Image, new Rectangle(fieldX, fieldY, fieldWidth, fieldHeight));
+        Image.Dispose();
 
         // Resize image according to preview size
+        Bitmap cropped = img;
         img = helper.resizeImage(img, new Size(previewWidth, previewHeight));
+        cropped.Dispose();
 
         using (PetDataContext db = new PetDataContext())
         {
@@ -105,6 +108,7 @@ public class Controls_CropImage : System.Web.UI.UserControl
                 db.SubmitChanges();
             }
         }
+        img.Dispose();
         Response.Redirect(Request.RawUrl);
     }
 
