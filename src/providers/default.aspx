@@ -1,7 +1,7 @@
 <%@ Page Language="C#" %>
-<%@ Register TagPrefix="pc" TagName="Calendar" Src="~/microchip/Controls/new_CalendarEventsManager.ascx" %>
+<%@ Register TagPrefix="pc" TagName="Calendar" Src="~/Controls/new_CalendarEventsManager.ascx" %>
 <%@ Register TagPrefix="pic" Namespace="ASP" Assembly="PetCare" %>
-<%@ Register TagPrefix="picm" TagName="ProfessionalImageManager" Src="~/EvvaLix/Controls/ProfessionalImageManager.ascx" %>
+<%@ Register TagPrefix="picm" TagName="ProfessionalImageManager" Src="~/Controls/ProfessionalImageManager.ascx" %>
 <script runat="server">
     protected void Page_Load(object sender, EventArgs e)
     {

@@ -1,3 +1,0 @@
-public partial class Controls_new_CalendarEventsManager : System.Web.UI.UserControl
-{
-}
