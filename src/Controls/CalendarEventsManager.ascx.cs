@@ -75,7 +75,7 @@ public class Controls_CalendarEventsManager : System.Web.UI.UserControl
             if (Request.Params["__EVENTARGUMENT"].Contains("create"))
             {
                 createPanel.Visible = true;
-                string mytext = Request.Params["__EVENTARGUMENT"];
+                string eventArgument = Request.Params["__EVENTARGUMENT"];
                 if (startTimeDropDown.Items.Count == 0)
                 {
                     startTimeDropDown.DataSource = GetHoursItems(0);
@@ -88,17 +88,16 @@ public class Controls_CalendarEventsManager : System.Web.UI.UserControl
                     RepeaterWeekDays.DataBind();
                 }
                 var startDate = DateTime.Now;
-                if (mytext.Contains("Date="))
+                if (eventArgument.Contains("Date="))
                 {
-                    int leng = mytext.IndexOf("Date=") + "Date=".Length;
-                    startDate = DateTime.Parse(mytext.Substring(leng, mytext.Length - leng));
+                    int valueStart = eventArgument.IndexOf("Date=") + "Date=".Length;
+                    startDate = DateTime.Parse(eventArgument.Substring(valueStart, eventArgument.Length - valueStart));
                     startTimeDropDown.SelectedValue = startDate.ToShortTimeString();
                     endTimeDropDown.SelectedValue = startDate.AddMinutes(30).ToShortTimeString();
                 }
                 else
                 {
-                    DateTime dt1 = CreateDate.Date;
-                    startDate = DateTime.Parse(dt1.ToShortDateString() + " 06:00:00 AM");
+                    startDate = DateTime.Parse(CreateDate.Date.ToShortDateString() + " 06:00:00 AM");
                     startTimeDropDown.SelectedValue = startDate.ToShortTimeString();
                     endTimeDropDown.SelectedValue = startDate.AddHours(6).ToShortTimeString();
                 }
@@ -110,9 +109,9 @@ public class Controls_CalendarEventsManager : System.Web.UI.UserControl
                 try
                 {
                     deleteEvent.Visible = true;
-                    string mytext = Request.Params["__EVENTARGUMENT"];
-                    int leng = mytext.IndexOf("id=") + "id=".Length;
-                    editID = mytext.Substring(leng, mytext.Length - leng);
+                    string eventArgument = Request.Params["__EVENTARGUMENT"];
+                    int valueStart = eventArgument.IndexOf("id=") + "id=".Length;
+                    editID = eventArgument.Substring(valueStart, eventArgument.Length - valueStart);
 
                     if (editID.IndexOf("_") != -1)
                     {
@@ -191,7 +190,7 @@ public class Controls_CalendarEventsManager : System.Web.UI.UserControl
     {
         int professionalid = 0;
         Professional professional = new Professional();
-        if (Request.QueryString["professionalid"] != null && Int32.TryParse(Request.QueryString["professionalid"].ToString(), out professionalid))
+        if (Request.QueryString["professionalid"] != null && Int32.TryParse(Request.QueryString["professionalid"], out professionalid))
             professional = new PetDataContext().Professionals.Where(o => o.id == professionalid).FirstOrDefault();
         else
             professional = new PetDataContext().Professionals.Where(o => o.accountid == ((Account)ApplicationInstance.Session["Account"]).id).FirstOrDefault();
@@ -201,49 +200,46 @@ public class Controls_CalendarEventsManager : System.Web.UI.UserControl
         DateTime finish = DateTime.Parse(DateTime.Parse(dateLbl.Text).ToLongDateString() + " " + endTimeDropDown.SelectedValue);
         if (finish.Hour == 0)
             finish = finish.AddDays(1);
-        Google.GData.Calendar.CalendarService cs = new GoogleCalendar().googleService;
-
-        cs = new GoogleCalendar().GoogleLogin(new Google.GData.Calendar.CalendarService("GoogleService"), "", "");
+        Google.GData.Calendar.CalendarService service = new GoogleCalendar().GoogleLogin(new Google.GData.Calendar.CalendarService("GoogleService"), "", "");
         if (recurrenceDropDown.SelectedIndex > 0)
         {
-            string recurrenceEnd = "";
+            string days = "";
             for (int i = 0; i < RepeaterWeekDays.Items.Count; i++)
             {
                 if (RepeaterWeekDays.Items[i].FindControl("CheckBoxDay") != null)
                 {
-                    CheckBox checkbox1 = (CheckBox)RepeaterWeekDays.Items[i].FindControl("CheckBoxDay");
-                    if (checkbox1.Checked)
+                    CheckBox dayCheckBox = (CheckBox)RepeaterWeekDays.Items[i].FindControl("CheckBoxDay");
+                    if (dayCheckBox.Checked)
                     {
-                        if (recurrenceEnd == "")
-                            recurrenceEnd = checkbox1.Text;
+                        if (days == "")
+                            days = dayCheckBox.Text;
                         else
-                            recurrenceEnd = recurrenceEnd + "," + checkbox1.Text;
+                            days = days + "," + dayCheckBox.Text;
                     }
                 }
             }
-            DateTime defaultEnd = (recurrenceEndDropDown.SelectedValue == "WEEKLY") ? start.ToUniversalTime().Date.AddDays(7) :
+            DateTime recurrenceEnd = (recurrenceEndDropDown.SelectedValue == "WEEKLY") ? start.ToUniversalTime().Date.AddDays(7) :
                                             (recurrenceEndDropDown.SelectedValue == "MONTHLY") ? start.ToUniversalTime().Date.AddMonths(1) :
                                             start.ToUniversalTime().Date.AddMonths(3);
-            DateTime defaultEndTime = defaultEnd;
 
-            for (DateTime st = start, fs = st.AddMinutes(30); fs <= finish; fs = fs.AddMinutes(30))
+            for (DateTime slotStart = start, slotFinish = slotStart.AddMinutes(30); slotFinish <= finish; slotFinish = slotFinish.AddMinutes(30))
             {
-                DateTime end = (recurrenceEndDropDown.SelectedValue == "WEEKLY") ? st.ToUniversalTime().Date.AddDays(7) :
-                                            (recurrenceEndDropDown.SelectedValue == "MONTHLY") ? st.ToUniversalTime().Date.AddMonths(1) :
-                                            st.ToUniversalTime().Date.AddMonths(3);
+                DateTime end = (recurrenceEndDropDown.SelectedValue == "WEEKLY") ? slotStart.ToUniversalTime().Date.AddDays(7) :
+                                            (recurrenceEndDropDown.SelectedValue == "MONTHLY") ? slotStart.ToUniversalTime().Date.AddMonths(1) :
+                                            slotStart.ToUniversalTime().Date.AddMonths(3);
 
-                new GoogleCalendar().CreateRecurringEvent(cs, new Uri(professional.calendarurl.Replace("public", "private")), "Open slot", st, fs, recurrenceDropDown.SelectedValue, recurrenceEnd,
+                new GoogleCalendar().CreateRecurringEvent(service, new Uri(professional.calendarurl.Replace("public", "private")), "Open slot", slotStart, slotFinish, recurrenceDropDown.SelectedValue, days,
                                                             end);
-                st = st.AddMinutes(30);
+                slotStart = slotStart.AddMinutes(30);
             }
-            new GoogleCalendar().SyncCalendar(professional.id, start.Date, defaultEndTime.AddDays(1).Date);
+            new GoogleCalendar().SyncCalendar(professional.id, start.Date, recurrenceEnd.AddDays(1).Date);
         }
         else
         {
-            for (DateTime st = start, fs = st.AddMinutes(30); fs <= finish; fs = fs.AddMinutes(30))
+            for (DateTime slotStart = start, slotFinish = slotStart.AddMinutes(30); slotFinish <= finish; slotFinish = slotFinish.AddMinutes(30))
             {
-                new GoogleCalendar().CreateEvent(cs, new Uri(professional.calendarurl.Replace("public", "private")), "Open slot", st, fs, null);
-                st = st.AddMinutes(30);
+                new GoogleCalendar().CreateEvent(service, new Uri(professional.calendarurl.Replace("public", "private")), "Open slot", slotStart, slotFinish, null);
+                slotStart = slotStart.AddMinutes(30);
             }
             new GoogleCalendar().SyncCalendar(professional.id, DateTime.Parse(dateLbl.Text), DateTime.Parse(dateLbl.Text).AddHours(24));
         }
@@ -256,13 +252,12 @@ public class Controls_CalendarEventsManager : System.Web.UI.UserControl
     {
         using (PetDataContext db = new PetDataContext())
         {
-            int professionalid = 0;
             Professional professional = new Professional();
             if (ApplicationInstance.Session["availableTimeProfId"] != null)
             {
-                int alttpid = (int)ApplicationInstance.Session["availableTimeProfId"];
-                if (alttpid != null)
-                    professional = db.Professionals.Where(o => o.id == (int)ApplicationInstance.Session["availableTimeProfId"]).FirstOrDefault();
+                int availableTimeProfId = (int)ApplicationInstance.Session["availableTimeProfId"];
+                if (availableTimeProfId != null)
+                    professional = db.Professionals.Where(o => o.id == availableTimeProfId).FirstOrDefault();
                 else
                     professional = db.Professionals.Where(o => o.accountid == ((Account)ApplicationInstance.Session["Account"]).id).FirstOrDefault();
             }
@@ -274,7 +269,7 @@ public class Controls_CalendarEventsManager : System.Web.UI.UserControl
                 if (((Button)sender).CommandName == "recurrence" && EventID.IndexOf("_") != -1)
                 {
                     EventID = EventID.Remove(EventID.IndexOf("_"), EventID.Length - EventID.IndexOf("_"));
-                    recurrence = true; ;
+                    recurrence = true;
                 }
                 if (db.AvailableTimes.Where(a => a.eventid.Contains(EventID)).Count() == 0)
                     return;
@@ -285,12 +280,10 @@ public class Controls_CalendarEventsManager : System.Web.UI.UserControl
                 {
                     if (professional.AvailableTimes.Where(at => at.eventid.Contains(EventID) && at.locked == true).Count() > 0)
                     {
-                        Google.GData.Calendar.CalendarService cs = new GoogleCalendar().googleService;
-
-                        cs = new GoogleCalendar().GoogleLogin(new Google.GData.Calendar.CalendarService("GoogleService"), "", "");
+                        Google.GData.Calendar.CalendarService service = new GoogleCalendar().GoogleLogin(new Google.GData.Calendar.CalendarService("GoogleService"), "", "");
                         foreach (AvailableTime at in professional.AvailableTimes.Where(at => at.eventid.Contains(EventID) && at.locked == true))
                         {
-                            Google.GData.Calendar.EventEntry eventEntry = new GoogleCalendar().CreateEvent(cs, new Uri(professional.calendarurl.Replace("public", "private")), "Booked", at.start, at.finish, null);
+                            Google.GData.Calendar.EventEntry eventEntry = new GoogleCalendar().CreateEvent(service, new Uri(professional.calendarurl.Replace("public", "private")), "Booked", at.start, at.finish, null);
                             at.eventid = eventEntry.EventId;
                             db.SubmitChanges();
                         }
