@@ -9,12 +9,9 @@ using Google.GData.Extensions;
 /// </summary>
 public class GoogleCalendar
 {
-    public CalendarService googleService;
-
     public CalendarService GoogleLogin(CalendarService service, string user, string password)
     {
         service.setUserCredentials(user, password);
-        googleService = service;
         return service;
     }
 

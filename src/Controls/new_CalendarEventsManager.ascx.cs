@@ -82,12 +82,11 @@ public partial class Controls_new_CalendarEventsManager : System.Web.UI.UserCont
                 }
                 else
                 {
-                    DateTime newDate = CreateDate.Date;
-                    dateParse = DateTime.Parse(newDate.ToShortDateString() + " 06:00:00 AM");
+                    dateParse = DateTime.Parse(CreateDate.Date.ToShortDateString() + " 06:00:00 AM");
                     startTimeDropDown.SelectedValue = dateParse.ToShortTimeString();
                     endTimeDropDown.SelectedValue = dateParse.AddHours(6).ToShortTimeString();
                 }
-                dateLbl.Text = dateParse.ToString("dddd, MMMM dd, yyyy"); ;
+                dateLbl.Text = dateParse.ToString("dddd, MMMM dd, yyyy");
             }
             else if (Request.Params["__EVENTARGUMENT"].Contains("edit"))
             {
@@ -184,7 +183,7 @@ public partial class Controls_new_CalendarEventsManager : System.Web.UI.UserCont
             int professionalid = 0;
             //Was profession id passed.
             Professional professional = new Professional();
-            if (Request.QueryString["professionalid"] != null && int.TryParse(Request.QueryString["professionalid"].ToString(), out professionalid))
+            if (Request.QueryString["professionalid"] != null && int.TryParse(Request.QueryString["professionalid"], out professionalid))
             {
                 professional = new PetDataContext().Professionals.Where(o => o.id == professionalid).FirstOrDefault();
             }
@@ -201,8 +200,7 @@ public partial class Controls_new_CalendarEventsManager : System.Web.UI.UserCont
                 DateTime finish = DateTime.Parse(DateTime.Parse(dateLbl.Text).ToLongDateString() + " " + endTimeDropDown.SelectedValue);
                 if (finish.Hour == 0)
                     finish = finish.AddDays(1);
-                CalendarService myService = new GoogleCalendar().googleService;
-                myService = new GoogleCalendar().GoogleLogin(new CalendarService("GoogleService"), "", "");
+                CalendarService myService = new GoogleCalendar().GoogleLogin(new CalendarService("GoogleService"), "", "");
                 if (recurrenceDropDown.SelectedIndex > 0)
                 {
                     string days = "";
@@ -269,7 +267,7 @@ public partial class Controls_new_CalendarEventsManager : System.Web.UI.UserCont
             int professionalid = 0;
             //Was profession id passed.
             Professional professional = new Professional();
-            if (Request.QueryString["professionalid"] != null && int.TryParse(Request.QueryString["professionalid"].ToString(), out professionalid))
+            if (Request.QueryString["professionalid"] != null && int.TryParse(Request.QueryString["professionalid"], out professionalid))
             {
                 professional = context.Professionals.Where(o => o.id == professionalid).FirstOrDefault();
             }
@@ -299,8 +297,7 @@ public partial class Controls_new_CalendarEventsManager : System.Web.UI.UserCont
                 {
                     if (professional.AvailableTimes.Where(at => at.eventid.Contains(EventID) && at.locked == true).Count() > 0)
                     {
-                        CalendarService myService = new GoogleCalendar().googleService;
-                        myService = new GoogleCalendar().GoogleLogin(new CalendarService("GoogleService"), "", "");
+                        CalendarService myService = new GoogleCalendar().GoogleLogin(new CalendarService("GoogleService"), "", "");
 
                         foreach (AvailableTime availableTime in professional.AvailableTimes.Where(at => at.eventid.Contains(EventID) && at.locked == true))
                         {
@@ -330,8 +327,7 @@ public partial class Controls_new_CalendarEventsManager : System.Web.UI.UserCont
     public List<ListItem> GetHoursItems(int minstart)
     {
         List<ListItem> hoursItems = new List<ListItem>();
-        DateTime now = DateTime.Today;
-        DateTime time = now.Date.AddHours(6);
+        DateTime time = DateTime.Today.AddHours(6);
         time = time.AddMinutes(minstart);
         while (hoursItems.Count < 36)
         {
