@@ -13,19 +13,18 @@ using System.Linq.Expressions;
 
 public partial class Controls_UserProfile : System.Web.UI.UserControl, IPostBackEventHandler
 {
-    public int ProfessionalID
+    public int AccountID
     {
         get
         {
-            object _id = ViewState["ProfessionalID"];
+            object _id = ViewState["AccountID"];
             return _id == null ? 0 : (int)_id;
         }
-        set { ViewState["ProfessionalID"] = value; }
+        set { ViewState["AccountID"] = value; }
     }
 
     protected void Page_Init(object sender, EventArgs e)
     {
-        bool test = Visible;
     }
 
     protected void Page_Load(object sender, EventArgs e)
@@ -37,7 +36,7 @@ public partial class Controls_UserProfile : System.Web.UI.UserControl, IPostBack
         ScriptManager.GetCurrent(Page).RegisterAsyncPostBackControl(this);
         ScriptManager.GetCurrent(Page).RegisterPostBackControl(saveProfileBtn);
 
-        if (Session["petlog"] == null || ProfessionalID != Int32.Parse(Session["petlog"].ToString()))
+        if (Session["petlog"] == null || AccountID != Int32.Parse(Session["petlog"].ToString()))
         {
             BuildPage();
         }
@@ -59,7 +58,7 @@ public partial class Controls_UserProfile : System.Web.UI.UserControl, IPostBack
 
     protected override void OnPreRender(EventArgs e)
     {
-        if (Session["petlog"] == null || ProfessionalID != Int32.Parse(Session["petlog"].ToString()))
+        if (Session["petlog"] == null || AccountID != Int32.Parse(Session["petlog"].ToString()))
         {
             BuildPage();
         }
@@ -73,7 +72,7 @@ public partial class Controls_UserProfile : System.Web.UI.UserControl, IPostBack
         {
             Response.Redirect(Request.RawUrl);
         }
-        ProfessionalID = Int32.Parse(Session["petlog"].ToString());
+        AccountID = Int32.Parse(Session["petlog"].ToString());
         PetService _webservice = new PetService();
         AppointmentInfo[] appointments = _webservice.GetAppointments(Int32.Parse(Session["petlog"].ToString()));
 
@@ -133,7 +132,7 @@ public partial class Controls_UserProfile : System.Web.UI.UserControl, IPostBack
     #region AccountTab
     protected void saveProfileBtn_Click(object sender, ImageClickEventArgs e)
     {
-        if (Session["petlog"] == null || ProfessionalID != Int32.Parse(Session["petlog"].ToString()))
+        if (Session["petlog"] == null || AccountID != Int32.Parse(Session["petlog"].ToString()))
         {
             BuildPage();
             return;
@@ -168,7 +167,7 @@ public partial class Controls_UserProfile : System.Web.UI.UserControl, IPostBack
     protected void removeAppointmentBtn_Click(object sender, ImageClickEventArgs e)
     {
         UpdatePanelAppointments.Update();
-        if (Session["petlog"] == null || ProfessionalID != Int32.Parse(Session["petlog"].ToString()))
+        if (Session["petlog"] == null || AccountID != Int32.Parse(Session["petlog"].ToString()))
         {
             BuildPage();
             return;
@@ -221,7 +220,7 @@ public partial class Controls_UserProfile : System.Web.UI.UserControl, IPostBack
     // saves a new pet when currentpetid is empty, else the pet it holds
     protected void ImageButton4_Click(object sender, ImageClickEventArgs e)
     {
-        if (Session["petlog"] == null || ProfessionalID != Int32.Parse(Session["petlog"].ToString()))
+        if (Session["petlog"] == null || AccountID != Int32.Parse(Session["petlog"].ToString()))
         {
             BuildPage();
             return;
