@@ -74,7 +74,7 @@ public class CreateUser : System.Web.UI.UserControl
             return;
         }
         var service = new PetService();
-        var result = service.CreateLogin(email.Text.Trim(), passwod1.Text.ToString(), firstName.Text.Trim().ToString(), lastName.Text.Trim().ToString(), phone.Text.Trim().ToString(), false);
+        var result = service.CreateLogin(email.Text.Trim(), passwod1.Text, firstName.Text.Trim(), lastName.Text.Trim(), phone.Text.Trim(), false);
         if (result.errormsg != null)
         {
             createUserInfo.Text = result.errormsg;
@@ -92,7 +92,7 @@ public class CreateUser : System.Web.UI.UserControl
     protected void btnLoginUser_Click(object sender, EventArgs e)
     {
         var service = new PetService();
-        var result = service.Login(emailLogin.Text.Trim(), passwordLogin.Text.ToString());
+        var result = service.Login(emailLogin.Text.Trim(), passwordLogin.Text);
         if (result.errormsg != null)
         {
             loginInfo.Text = result.errormsg;
@@ -155,7 +155,7 @@ public class CreateUser : System.Web.UI.UserControl
     {
         Session.Remove("petlogProvider");
         Session.Remove("petlog");
-        Session.Remove("petadmin");
+        Session.Remove("petAdmin");
         Session.Abandon();
         FormsAuthentication.SignOut();
         Response.Redirect("~/providers/login.aspx");
