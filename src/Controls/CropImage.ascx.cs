@@ -70,18 +70,14 @@ public class Controls_CropImage : System.Web.UI.UserControl
         int fieldWidth = (int)double.Parse(this.fieldWidth.Value, System.Globalization.CultureInfo.InvariantCulture);
         int fieldHeight = (int)double.Parse(this.fieldHeight.Value, System.Globalization.CultureInfo.InvariantCulture);
 
-        // Image URL
-        string imageUrl = this.imageURL.Value;
-
-
         System.Uri path = new System.Uri(Server.MapPath("~") + "/");
 
         ImageHelper helper = new ImageHelper();
-        System.Drawing.Image Image = helper.ImageFromFile(Server.MapPath(this.jcrop_panel_preview.Src));
+        System.Drawing.Image original = helper.ImageFromFile(Server.MapPath(this.jcrop_panel_preview.Src));
         
         // Crop image according to crop selection
-        Bitmap img = helper.cropImage(Image, new Rectangle(fieldX, fieldY, fieldWidth, fieldHeight));
-        Image.Dispose();
+        Bitmap img = helper.cropImage(original, new Rectangle(fieldX, fieldY, fieldWidth, fieldHeight));
+        original.Dispose();
 
         // Resize image according to preview size
         Bitmap cropped = img;

@@ -125,15 +125,15 @@ public class Controls_MultiImageUploadControl : System.Web.UI.UserControl
     protected void deleteImage_Click(object sender, EventArgs e)
     {
         string command = ((Button)sender).CommandArgument;
-        int ID = -1;
+        int imageId = -1;
 
-        if (!string.IsNullOrEmpty(command) && int.TryParse(command, out ID))
+        if (!string.IsNullOrEmpty(command) && int.TryParse(command, out imageId))
         {
             using (PetDataContext dc = new PetDataContext())
             {
                 if (Type == "ProfessionalImages")
                 {
-                    ProfessionalImage image = dc.ProfessionalImages.Where(i => i.id == ID && i.professionalid == this.ProfessionalID).FirstOrDefault();
+                    ProfessionalImage image = dc.ProfessionalImages.Where(i => i.id == imageId && i.professionalid == this.ProfessionalID).FirstOrDefault();
                     if (image != null)
                     {
                         dc.ProfessionalImages.DeleteOnSubmit(image);
@@ -142,7 +142,7 @@ public class Controls_MultiImageUploadControl : System.Web.UI.UserControl
                 }
                 else if (Type == "HappyCustomersImages")
                 {
-                    HappyCustomersImage image = dc.HappyCustomersImages.Where(i => i.id == ID && i.professionalid == this.ProfessionalID).FirstOrDefault();
+                    HappyCustomersImage image = dc.HappyCustomersImages.Where(i => i.id == imageId && i.professionalid == this.ProfessionalID).FirstOrDefault();
                     if (image != null)
                     {
                         dc.HappyCustomersImages.DeleteOnSubmit(image);

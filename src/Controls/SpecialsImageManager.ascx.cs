@@ -39,13 +39,13 @@ public class Controls_SpecialsImageManager : System.Web.UI.UserControl
         {
             using (PetDataContext dc = new PetDataContext())
             {
-                Professional spca = dc.Professionals.Where(o => o.id == ProfessionalID).First();
+                Professional professional = dc.Professionals.Where(o => o.id == ProfessionalID).First();
 
                 TypeField specialsField = dc.TypeFields.Where(t => t.name.ToLower() == "specials").FirstOrDefault();
 
                 if (specialsField != null)
                 {
-                    ProfessionalField pf = spca.ProfessionalFields.Where(p => p.TypeField.id == specialsField.id).FirstOrDefault();
+                    ProfessionalField pf = professional.ProfessionalFields.Where(p => p.TypeField.id == specialsField.id).FirstOrDefault();
                     if (pf != null)
                     {
                         if (pf.image != null)
